@@ -1,0 +1,7 @@
+namespace ValsaVik.Business.Library.Server
+{
+    public enum BasicHttpBindingSecurityType
+    {
+        Default, Certificate
+    }
+}
