@@ -28,11 +28,11 @@ namespace TelraVia.Android.Common
         public AlertDialog.Builder Builder { get; set; }
 
         /// <summary>
-        /// Every code other than NoError counts as failure, and the activity argument is not read.
+        /// Every code other than OK counts as failure, and the activity argument is not read.
         /// </summary>
         public bool HasBonusError(EErrorCode eErrorCode, Activity activity)
         {
-            if (eErrorCode == EErrorCode.NoError)
+            if (eErrorCode == EErrorCode.OK)
             {
                 return false;
             }

@@ -189,7 +189,7 @@ namespace PortableServices.Extensions
 
             // Reservations with a restaurant take the restaurant address, party size and time;
             // every other case takes the street address fields.
-            if (info.Restaurant != null && info.OrderType == OrderType.Reservation)
+            if (info.Restaurant != null && info.OrderType == OrderType.Preorder)
             {
                 order.Address = info.Restaurant.Addresses.GetSense();
                 if (!string.IsNullOrWhiteSpace(info.PersonsNumber))

@@ -26,7 +26,7 @@ namespace PortableServices.Helpers
         public string PersonsNumber { get; set; }        
         public PayType PaymentType { get; set; } = PayType.Cash;
         public string Comment { get; set; }
-        public OrderType OrderType { get; set; } = OrderType.DELIVERY_1;
+        public OrderType OrderType { get; set; } = OrderType.Delivery;
         public BillOperationResult BillOperationResult { get; set; }
         
     }

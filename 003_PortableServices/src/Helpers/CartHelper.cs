@@ -67,7 +67,7 @@ namespace PortableServices.Helpers
                     CreditPrice = art.Price,
                     DebitPrice = art.Price
                 };
-                if (art.IsArticleHasOptions())
+                if (SharedArticleHelper.IsArticleHasOptions(art))
                 {
                     if (ArticleToppings.ContainsKey(art.Id))
                     {
@@ -277,7 +277,7 @@ namespace PortableServices.Helpers
             }
             else
             {
-                if (lot.Article.IsArticleHasOptions())
+                if (SharedArticleHelper.IsArticleHasOptions(lot.Article))
                 {
                     if (ArticleToppings.ContainsKey(lot.Article.Id))
                     {

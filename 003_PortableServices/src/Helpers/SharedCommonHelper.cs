@@ -46,7 +46,7 @@ namespace PortableServices.Helpers
             return sb.ToString();
         }
 
-        public static string GetImageUrl(Filestream filestream)
+        public static string GetImageUrl(this Filestream filestream)
         {
             return filestream?.Url;
         }

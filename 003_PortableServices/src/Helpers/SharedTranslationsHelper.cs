@@ -18,7 +18,7 @@ namespace PortableServices.Helpers
         /// Prefers the Locale entry, then the first non-empty value in array order; returns an
         /// empty string when none exists or values is null.
         /// </summary>
-        public static string GetSense(KeyValue[] values)
+        public static string GetSense(this KeyValue[] values)
         {
             var result = "";
             var keyValue = values?.FirstOrDefault(x => x.Key == Locale);

@@ -37,14 +37,14 @@ namespace TelraVia.Android.Views.Account
 
             switch (SharedConfig.AppType)
             {
-                case ApplicationType.Pizza:
+                case ApplicationType.Jaldaria:
 
                     Picasso.With(_profileImage.Context).Load(Resource.Drawable.default_avatar_pizza)
                         .NetworkPolicy(CommonHelper.IsNetworkExists ? NetworkPolicy.NoCache : NetworkPolicy.Offline).Fit()
                         .Transform(new CircleTransform()).Into(_profileImage);
                     break;
 
-                case ApplicationType.Pasta:
+                case ApplicationType.DalraLix:
 
                     Picasso.With(_profileImage.Context).Load(Resource.Drawable.default_avatar_pasta)
                        .NetworkPolicy(CommonHelper.IsNetworkExists ? NetworkPolicy.NoCache : NetworkPolicy.Offline).Fit()

@@ -40,7 +40,7 @@ namespace TelraVia.Android.Views.Adapters
                     var res = 0;
                     switch (SharedConfig.AppType)
                     {
-                        case ApplicationType.RaltaVio:
+                        case ApplicationType.DalraLix:
                             res = Resource.Drawable.raltavionew;
                             break;
                         case ApplicationType.Jaldaria:

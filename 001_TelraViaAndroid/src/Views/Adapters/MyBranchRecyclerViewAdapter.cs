@@ -71,7 +71,7 @@ namespace TelraVia.Android.Views.Adapters
             if (viewHolder.ServiceIcons != null && item.BranchGroups != null)
             {
                 viewHolder.ServiceIcons.RemoveAllViews();
-                foreach (var branchGroup in item.BranchGroups.Where(x => x.BranchSplit?.SplitBranchType == SplitBranchType.Services))
+                foreach (var branchGroup in item.BranchGroups.Where(x => x.BranchSplit?.SplitBranchType == SplitBranchType.Service))
                 {
                     var image = _branchGroups?.FirstOrDefault(x => x.Id == branchGroup.Id);
                     var url = SharedCommonHelper.GetImageUrl(image == null ? branchGroup.Filestream : image.Filestream);

@@ -78,7 +78,7 @@ namespace TelraVia.Android.Views.Adapters
                     if (_articles != null &&
                         !CloudDataHelper.Instance.HasChanges(_articles, articles)) return;
 
-                    _articles = articles.SortArticles(_group);
+                    _articles = SharedArticleHelper.SortArticles(articles, _group);
                     SetData(_articles);
                 });
             }
@@ -116,7 +116,7 @@ namespace TelraVia.Android.Views.Adapters
 
         private void BindHeader(IList<Post> posts)
         {
-            posts = posts?.Where(x => x.PostGroups?.FirstOrDefault(y => y.PostSplit?.SplitPostType == SplitPostType.Homepage) != null).ToList();
+            posts = posts?.Where(x => x.PostGroups?.FirstOrDefault(y => y.PostSplit?.SplitPostType == SplitPostType.Slider) != null).ToList();
             if (_posts == null)
                 _posts = posts;
 
@@ -176,14 +176,14 @@ namespace TelraVia.Android.Views.Adapters
                        Article article = GetItem(index);
                        if (article != null)
                        {
-                           if (!isOrder || article.IsArticleHasOptions())
+                           if (!isOrder || SharedArticleHelper.IsArticleHasOptions(article))
                            {
                                global::Android.Content.Intent intent = new global::Android.Content.Intent(_activity, typeof(ArticleDetails));
                                intent.PutExtra("ArticleId", article.Id.ToString());
                                _activity.StartActivity(intent);
                            }
                            else
-                               CartHelper.Instance.SaveItem(article);
+                               CartHelper.Instance.SaveItem(article, 1);
 
                        }
                    });
