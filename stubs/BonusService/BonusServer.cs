@@ -110,7 +110,7 @@ namespace Stubs.BonusService
             _app.StopAsync().GetAwaiter().GetResult();
         }
 
-        static X509Certificate2 MakeCertificate()
+        public static X509Certificate2 MakeCertificate()
         {
             using (var rsa = RSA.Create(2048))
             {
