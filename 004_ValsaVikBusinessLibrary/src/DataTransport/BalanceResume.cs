@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using ValsaVik.Business.Library.Model;
 using ValsaVik.Business.Library.Attributes;
-using ValsaVik.Business.Library.Resources;
 using ValsaVik.Business.Library.Model.Framework.Owner;
 using ValsaVik.Business.Library.Model.Stock;
 using ValsaVik.Business.Library.Model.Framework.Security;

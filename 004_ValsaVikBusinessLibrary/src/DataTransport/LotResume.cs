@@ -1,10 +1,8 @@
 using ValsaVik.Business.Library.Attributes;
 using ValsaVik.Business.Library.Model;
 using ValsaVik.Business.Library.Model.Framework;
-using ValsaVik.Business.Library.Model.Framework.Indexing;
 using ValsaVik.Business.Library.Model.Framework.Owner;
 using ValsaVik.Business.Library.Model.Framework.Security;
-using ValsaVik.Business.Library.Model.Listing.Transactional;
 using ValsaVik.Business.Library.Model.Stock;
 using System;
 using System.Runtime.Serialization;

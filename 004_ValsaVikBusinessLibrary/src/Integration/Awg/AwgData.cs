@@ -15,7 +15,7 @@ namespace ValsaVik.Business.Library.Integration.Awg
         public Store Store { get; set; }
         [DataMember(EmitDefaultValue = false)]
         [UndefinedValues(ConstantType.GuidEmpty)]
-        public Order Order { get; set; }
+        public OrderingApp.Library.Model.Order Order { get; set; }
         [DataMember(EmitDefaultValue = false)]
         [UndefinedValues(ConstantType.GuidEmpty)]
         public String DeviceId { get; set; }

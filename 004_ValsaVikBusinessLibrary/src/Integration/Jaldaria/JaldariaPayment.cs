@@ -1,6 +1,5 @@
 using ValsaVik.Business.Library.Attributes;
 using ValsaVik.Business.Library.Common;
-using ValsaVik.Business.Library.Integration.Helper;
 using System.Runtime.Serialization;
 
 namespace ValsaVik.Business.Library.Integration.Jaldaria

@@ -98,7 +98,7 @@ namespace ValsaVik.Business.Library.Model.Finance
         /// <returns>True, if the pricing contains a dealer (contract with a dealer type), otherwise false</returns>
         public bool IsDealer()
         {
-            return Contract != null && Contract.Customer.OrganisationActionType.HasValue(Owner.OrganisationActionType.Dealer);
+            return Contract != null && Contract.Customer.OrganisationActionType.HasValue(Framework.Owner.OrganisationActionType.Dealer);
         }
 
         /// <summary>

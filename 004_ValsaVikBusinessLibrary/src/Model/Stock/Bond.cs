@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 
 using OrderingApp.Library;
-using OrderingApp.Library.DisplayFormat;
-using OrderingApp.Library.Remote;
 using ValsaVik.Business.Library.Common;
 using ValsaVik.Business.Library.Attributes;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using OrderingApp.Library.Remote;
 using ValsaVik.Business.Library.Common;
 using ValsaVik.Business.Library.Model.Framework.Owner;
 using ValsaVik.Business.Library.Attributes;

@@ -308,7 +308,13 @@ namespace ValsaVik.Business.Library.Model.Stock
 		Modifier = 10,
 		[EnumMember]
 		[FieldCategory(Name = "service", Type = typeof(string))]
-		Service = 11
+		Service = 11,
+		[EnumMember]
+		[FieldCategory(Name = "available company options", Type = typeof(string))]
+		AvailThisCompanyOptions = 12,
+		[EnumMember]
+		[FieldCategory(Name = "available current options", Type = typeof(string))]
+		AvailCurrentOptions = 13
 	}
 
 	[DataContract]

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using OrderingApp.Library.Remote;
 using ValsaVik.Business.Library.Common;
 using ValsaVik.Business.Library.Attributes;
 using ValsaVik.Business.Library.Model.Framework.Owner;
