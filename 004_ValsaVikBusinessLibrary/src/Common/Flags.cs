@@ -214,6 +214,8 @@ namespace ValsaVik.Business.Library.Common
         {
             // Enum.ToObject also accepts combinations that have no named member.
             Enumerator = (E)Enum.ToObject(typeof(E), enumerator);
+            number = enumerator;
+            line = null;
         }
 
         private void SetEnumerator(String enumerator)

@@ -19,7 +19,7 @@ namespace ValsaVik.Business.Library.Model.Framework.Multicurrency
         [DataMember(EmitDefaultValue = false)]
         [DisplayName("Currency id")]
         [UndefinedValues(ConstantType.GuidEmpty)]
-        public override Guid? Id
+        public new Guid? Id
         {
             get { return id; }
             set { id = value; }

@@ -17,7 +17,7 @@ namespace ValsaVik.Business.Library.Model.Framework.Owner
         [DataMember(EmitDefaultValue = false)]
         [DisplayName("Branch group id")]
         [UndefinedValues(ConstantType.GuidEmpty)]
-        public override Guid? Id
+        public new Guid? Id
         {
             get { return id; }
             set { id = value; }

@@ -24,7 +24,7 @@ namespace ValsaVik.Business.Library.Model.Framework.Owner
         [DataMember(EmitDefaultValue = false)]
         [DisplayName("Organisation id")]
         [UndefinedValues(ConstantType.GuidEmpty)]
-        public override Guid? Id
+        public new Guid? Id
         {
             get { return id; }
             set { id = value; }

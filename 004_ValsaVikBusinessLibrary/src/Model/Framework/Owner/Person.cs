@@ -20,7 +20,7 @@ namespace ValsaVik.Business.Library.Model.Framework.Owner
         [DataMember(EmitDefaultValue = false)]
         [DisplayName("Person id")]
         [UndefinedValues(ConstantType.GuidEmpty)]
-        public override Guid? Id
+        public new Guid? Id
         {
             get { return id; }
             set { id = value; }
