@@ -333,7 +333,14 @@ namespace Android.Content
 {
     public abstract class Context : Java.Lang.Object
     {
+        public const string ConnectivityService = "connectivity";
+        public const string InputMethodService = "input_method";
+        public const string LocationService = "location";
+
         public Res.Resources Resources => Res.Resources.Instance;
+
+        /// <summary>The one instance of the named service (see Services.cs), or null for a service the stand-in lacks.</summary>
+        public Java.Lang.Object GetSystemService(string name) => SystemServices.Get(name);
 
         public string GetString(int resId) => AppResources.GetString(resId);
 
@@ -397,6 +404,8 @@ namespace Android.Content.Res
         }
 
         public string GetString(int id) => AppResources.GetString(id);
+
+        public Util.DisplayMetrics DisplayMetrics => Util.DisplayMetrics.Instance;
     }
 }
 

@@ -152,5 +152,8 @@ namespace Android.Locations
 
         public double Latitude { get; set; }
         public double Longitude { get; set; }
+
+        /// <summary>When the fix was taken, in milliseconds since 1970 (UTC).</summary>
+        public long Time { get; set; }
     }
 }

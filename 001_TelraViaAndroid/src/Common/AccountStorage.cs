@@ -4,7 +4,6 @@
  * DiscountCard, City); the other members read or change single properties of that account.
  */
 using System.Linq;
-using Android.App;
 using PortableServices;
 using ValsaVik.Business.Library.Integration.Jaldaria;
 using Xamarin.Auth;
@@ -27,7 +26,7 @@ namespace TelraVia.Android.Common
 
         private static string ServiceId => SharedConfig.AppName;
 
-        private static AccountStore Store => AccountStore.Create(Application.Context);
+        private static AccountStore Store => AccountStore.Create();
 
         public string Uid => GetProperty("Uid");
 
@@ -71,8 +70,7 @@ namespace TelraVia.Android.Common
             {
                 return;
             }
-            var account = GetAccount() ?? new Account();
-            account.Username = user.Email;
+            var account = GetAccount() ?? new Account(user.Email);
             account.Properties["Id"] = user.Id;
             account.Properties["Uid"] = user.Uid;
             account.Properties["Name"] = user.Name;
