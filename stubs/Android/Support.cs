@@ -171,6 +171,9 @@ namespace Android.Support.V4.View
 
         public abstract int Count { get; }
 
+        /// <summary>Whether the view is the page whose key object InstantiateItem returned.</summary>
+        public virtual bool IsViewFromObject(global::Android.Views.View view, Java.Lang.Object @object) => view == @object;
+
         /// <summary>Adds the page's view to the container and returns the page's key object.</summary>
         public virtual Java.Lang.Object InstantiateItem(ViewGroup container, int position) =>
             throw new NotSupportedException("Required method InstantiateItem was not overridden");
