@@ -34,6 +34,11 @@ namespace Android.App
         public string Theme { get; set; }
     }
 
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class ApplicationAttribute : Attribute
+    {
+    }
+
     public enum Result
     {
         Canceled = 0,
@@ -338,6 +343,9 @@ namespace Android.Content
         public const string LocationService = "location";
 
         public Res.Resources Resources => Res.Resources.Instance;
+
+        /// <summary>The app's private files folder, Application.DataDir.</summary>
+        public Java.IO.File FilesDir => new Java.IO.File(App.Application.DataDir);
 
         /// <summary>The one instance of the named service (see Services.cs), or null for a service the stand-in lacks.</summary>
         public Java.Lang.Object GetSystemService(string name) => SystemServices.Get(name);

@@ -1,4 +1,4 @@
-// Stand-in of the Java interop base types (Java.Lang, Java.Net) for running the app off-device.
+// Stand-in of the Java interop base types (Java.Lang, Java.IO, Java.Net) for running the app off-device.
 using System;
 using System.Threading;
 
@@ -22,6 +22,19 @@ namespace Java.Lang
         {
             _handle = IntPtr.Zero;
         }
+    }
+}
+
+namespace Java.IO
+{
+    public class File : Java.Lang.Object
+    {
+        public File(string path)
+        {
+            AbsolutePath = System.IO.Path.GetFullPath(path);
+        }
+
+        public string AbsolutePath { get; }
     }
 }
 

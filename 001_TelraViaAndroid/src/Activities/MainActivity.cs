@@ -1,0 +1,75 @@
+/*
+ * The launcher screen: the drawer's entries above a content area that shows the home feed first. An entry opens its
+ * screen in the content area, or as an activity of its own; back returns to the home feed before it leaves the app.
+ */
+using System.Collections.Generic;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Widget;
+using TelraVia.Android.Views;
+using Fragment = Android.Support.V4.App.Fragment;
+
+namespace TelraVia.Android.Activities
+{
+    [Activity(Label = "@string/app_name", MainLauncher = true)]
+    public class MainActivity : BaseActivity
+    {
+        // The drawer's entries that have a screen, in order, with their titles.
+        private static readonly Dictionary<DrawerItem, int> Entries = new Dictionary<DrawerItem, int>
+        {
+        };
+
+        private bool _home;
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.activity_main);
+
+            var drawer = FindViewById<LinearLayout>(Resource.Id.drawer);
+            foreach (var item in Entries)
+            {
+                var entry = new TextView(this) { Text = GetString(item.Value) };
+                entry.Click += (s, e) => Open(item.Key);
+                drawer.AddView(entry);
+            }
+
+            ShowHome();
+        }
+
+        /// <summary>
+        /// Shows the entry's screen in the content area; an entry whose screen is an activity starts it instead.
+        /// </summary>
+        internal void Open(DrawerItem item)
+        {
+            Fragment screen = null;
+            switch (item)
+            {
+            }
+            if (screen == null)
+                return;
+            _home = false;
+            Show(screen);
+        }
+
+        public override void OnBackPressed()
+        {
+            if (_home)
+                base.OnBackPressed();
+            else
+                ShowHome();
+        }
+
+        private void ShowHome()
+        {
+            _home = true;
+            Show(new HomeFragment());
+        }
+
+        private void Show(Fragment fragment)
+        {
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content, fragment).Commit();
+        }
+    }
+}
