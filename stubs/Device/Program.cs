@@ -189,7 +189,9 @@ namespace Stubs.Device
             var nth = match.Success ? int.Parse(match.Groups[2].Value, CultureInfo.InvariantCulture) : 1;
             var views = entries.Select(e => e.View).Where(v => IdName(v) == name).ToList();
             if (views.Count == 0) views = entries.Select(e => e.View).Where(v => Text(v) == name).ToList();
-            error = views.Count == 0 ? "nothing on screen is " + name : views.Count < nth || nth < 1 ? $"{name} has {views.Count} match(es), not #{nth}" : null;
+            error = views.Count == 0 ? (Dialog.Current != null ? "a dialog is open and none of its buttons is " : "nothing on screen is ") + name
+                : views.Count < nth || nth < 1 ? $"{name} has {views.Count} match(es), not #{nth}"
+                : null;
             return error == null ? views[nth - 1] : null;
         }
 
