@@ -65,6 +65,8 @@ namespace Android.App
         /// </summary>
         public static void Start(Type resourceClass, string resourcesDir, string dataDir)
         {
+            Activity.Clear();
+            Dialog.Clear();
             AppResources.Load(resourceClass, resourcesDir);
             DataDir = Directory.CreateDirectory(dataDir).FullName;
             var appType = resourceClass.Assembly.GetTypes().FirstOrDefault(t => t.IsSubclassOf(typeof(Application)) && !t.IsAbstract);
@@ -99,6 +101,12 @@ namespace Android.App
         public static IReadOnlyList<Activity> BackStack
         {
             get { lock (Stack) return Stack.ToArray(); }
+        }
+
+        /// <summary>Forgets every activity, as a new app process starts with none.</summary>
+        internal static void Clear()
+        {
+            lock (Stack) Stack.Clear();
         }
 
         /// <summary>The activity on top of the stack (the one on screen), or null.</summary>
@@ -285,6 +293,11 @@ namespace Android.App
         public static IReadOnlyList<Dialog> Showing
         {
             get { lock (Open) return Open.ToArray(); }
+        }
+
+        internal static void Clear()
+        {
+            lock (Open) Open.Clear();
         }
 
         /// <summary>The dialog on top, or null.</summary>

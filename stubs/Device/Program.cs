@@ -44,6 +44,8 @@ namespace Stubs.Device
     {
         const int IdleMs = 10000;
         static int _toasts;
+        static TextReader In;
+        static TextWriter Out;
 
         /// <summary>A visible view in screen order, with its printed line.</summary>
         class Entry
@@ -52,8 +54,14 @@ namespace Stubs.Device
             public string Line;
         }
 
-        public static int Main(string[] args)
+        public static int Main(string[] args) => Run(args, Console.In, Console.Out);
+
+        /// <summary>Runs the phone with the commands read from input and the screens written to output.</summary>
+        public static int Run(string[] args, TextReader input, TextWriter output)
         {
+            In = input;
+            Out = output;
+            _toasts = Toast.Shown.Count;
             var options = new Dictionary<string, string>();
             for (var i = 0; i < args.Length; i += 2)
             {
@@ -63,8 +71,6 @@ namespace Stubs.Device
             if (options.ContainsKey("--location") && !SetLocation(options["--location"])) return Usage();
             var temp = options.ContainsKey("--data") ? null : Directory.CreateTempSubdirectory("device-").FullName;
             var data = Directory.CreateDirectory(options.GetValueOrDefault("--data") ?? temp).FullName;
-            // On the phone the app's LocalApplicationData (where CloudDataHelper keeps its SQLite file) is its data folder.
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", data);
             try
             {
                 if (options.ContainsKey("--api")) CloudDataHelper.Endpoint = options["--api"];
@@ -76,19 +82,19 @@ namespace Stubs.Device
                 Looper.Post(() => Application.Context.StartActivity(new Intent(Application.Context, launcher)));
                 if (!Show()) return 0;
                 string line;
-                while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
+                while ((line = In.ReadLine()) != null && line.Trim() != "quit")
                 {
                     if (line.Trim().Length == 0) continue;
                     Looper.RunPending();
                     var error = Perform(line.Trim());
-                    if (error != null) Console.WriteLine("error: " + error + Environment.NewLine);
+                    if (error != null) Out.WriteLine("error: " + error + Environment.NewLine);
                     else if (!Show()) break;
                 }
                 return 0;
             }
             catch (Exception e)
             {
-                Console.WriteLine($"crash: {e.GetType().Name}: {e.Message}");
+                Out.WriteLine($"crash: {e.GetType().Name}: {e.Message}");
                 Console.Error.WriteLine(e);
                 return 1;
             }
@@ -124,18 +130,18 @@ namespace Stubs.Device
         {
             var idle = Looper.RunUntilIdle(IdleMs);
             var activity = Activity.Current;
-            Console.WriteLine(activity == null ? "[closed]" : "[" + activity.GetType().Name + "]");
+            Out.WriteLine(activity == null ? "[closed]" : "[" + activity.GetType().Name + "]");
             var dialog = Dialog.Current;
             if (dialog != null)
             {
-                Console.WriteLine("[dialog] " + (dialog.Message ?? dialog.Title));
-                foreach (var button in dialog.Buttons) Console.WriteLine("  " + Describe(button));
+                Out.WriteLine("[dialog] " + (dialog.Message ?? dialog.Title));
+                foreach (var button in dialog.Buttons) Out.WriteLine("  " + Describe(button));
             }
-            foreach (var entry in activity == null ? new List<Entry>() : Screen(activity.RootView)) Console.WriteLine(entry.Line);
+            foreach (var entry in activity == null ? new List<Entry>() : Screen(activity.RootView)) Out.WriteLine(entry.Line);
             var toasts = Toast.Shown;
-            for (; _toasts < toasts.Count; _toasts++) Console.WriteLine("toast: " + toasts[_toasts]);
-            if (!idle) Console.WriteLine("(still busy)");
-            Console.WriteLine();
+            for (; _toasts < toasts.Count; _toasts++) Out.WriteLine("toast: " + toasts[_toasts]);
+            if (!idle) Out.WriteLine("(still busy)");
+            Out.WriteLine();
             return activity != null;
         }
 

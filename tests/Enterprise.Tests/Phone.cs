@@ -1,0 +1,32 @@
+using System.IO;
+using System.Linq;
+using Stubs.MobileApi;
+using Xunit;
+
+// The app, the helpers and the stand-ins keep static state (current activity, cart, endpoints), so tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Enterprise.Tests
+{
+    /// <summary>
+    /// Runs the app as a user does: the device runner starts it against the mobile API stand-in, plays the
+    /// commands and returns every screen it printed.
+    /// </summary>
+    internal static class Phone
+    {
+        private static MobileServer _api;
+
+        public static string Run(params string[] commands)
+        {
+            return RunWith(new string[0], commands);
+        }
+
+        public static string RunWith(string[] options, params string[] commands)
+        {
+            _api ??= MobileServer.Start(new string[0]);
+            var output = new StringWriter();
+            Stubs.Device.Program.Run(new[] { "--api", _api.Url }.Concat(options).ToArray(), new StringReader(string.Join("\n", commands)), output);
+            return output.ToString();
+        }
+    }
+}
