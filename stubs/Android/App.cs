@@ -11,6 +11,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Diagnostics.Metrics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -67,6 +68,7 @@ namespace Android.App
         {
             Activity.Clear();
             Dialog.Clear();
+            Looper.TakeHostThreads();
             AppResources.Load(resourceClass, resourcesDir);
             DataDir = Directory.CreateDirectory(dataDir).FullName;
             var appType = resourceClass.Assembly.GetTypes().FirstOrDefault(t => t.IsSubclassOf(typeof(Application)) && !t.IsAbstract);
@@ -454,6 +456,20 @@ namespace Android.OS
         private static readonly AutoResetEvent Posted = new AutoResetEvent(false);
         private static readonly UiContext UiSync = new UiContext();
         private static int _operations;
+        private static long _requests;
+        private static int _hostThreads;
+
+        /// <summary>Counts the app's HTTP requests in flight (HttpClient's active-requests meter), which are background work too.</summary>
+        static Looper()
+        {
+            var listener = new MeterListener();
+            listener.InstrumentPublished = (instrument, meters) =>
+            {
+                if (instrument.Meter.Name == "System.Net.Http" && instrument.Name == "http.client.active_requests") meters.EnableMeasurementEvents(instrument);
+            };
+            listener.SetMeasurementEventCallback<long>((instrument, change, tags, state) => Interlocked.Add(ref _requests, change));
+            listener.Start();
+        }
 
         public static void Post(Action action)
         {
@@ -496,7 +512,8 @@ namespace Android.OS
 
         /// <summary>
         /// Runs queued work until the app is idle: the queue empty, no async work begun on the queue outstanding, no
-        /// thread-pool item waiting, and nothing posted for quietMs. Returns false if timeoutMs passes first.
+        /// thread-pool item waiting or running, no HTTP request in flight, and nothing posted for quietMs. Returns false if
+        /// timeoutMs passes first.
         /// </summary>
         public static bool RunUntilIdle(int timeoutMs, int quietMs = 100)
         {
@@ -514,7 +531,25 @@ namespace Android.OS
             }
         }
 
-        private static bool Busy => Volatile.Read(ref _operations) > 0 || ThreadPool.PendingWorkItemCount > 0;
+        private static bool Busy => Volatile.Read(ref _operations) > 0 || ThreadPool.PendingWorkItemCount > 0 || Interlocked.Read(ref _requests) > 0 || PoolThreadsWorking > 0;
+
+        /// <summary>Thread-pool threads running a work item, other than the one waiting here and those the host (a test runner, say) kept busy before the app started.</summary>
+        private static int PoolThreadsWorking
+        {
+            get
+            {
+                ThreadPool.GetMaxThreads(out var max, out _);
+                ThreadPool.GetAvailableThreads(out var available, out _);
+                return max - available - (Thread.CurrentThread.IsThreadPoolThread ? 1 : 0) - _hostThreads;
+            }
+        }
+
+        /// <summary>Counts the thread-pool threads busy now as the host's.</summary>
+        internal static void TakeHostThreads()
+        {
+            _hostThreads = 0;
+            _hostThreads = Math.Max(0, PoolThreadsWorking);
+        }
 
         private sealed class UiContext : SynchronizationContext
         {

@@ -29,6 +29,10 @@ namespace Android.Support.V4.App
         {
         }
 
+        public virtual void OnDestroyView()
+        {
+        }
+
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data)
         {
         }
@@ -72,7 +76,7 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
-        /// <summary>Detaches the container's fragments, then attaches the new one: OnCreateView, its view into the container, and OnResume if the activity is resumed.</summary>
+        /// <summary>Detaches the container's fragments (OnDestroyView), then attaches the new one: OnCreateView, its view into the container, and OnResume if the activity is resumed.</summary>
         internal void Replace(int containerViewId, Fragment fragment)
         {
             var container = _activity.FindViewById(containerViewId) as ViewGroup
@@ -81,6 +85,7 @@ namespace Android.Support.V4.App
             {
                 Fragments.Remove(old);
                 old.View?.Parent?.RemoveView(old.View);
+                old.OnDestroyView();
                 old.View = null;
                 old.Activity = null;
             }

@@ -3,11 +3,15 @@
  * screen in the content area, or as an activity of its own; back returns to the home feed before it leaves the app.
  */
 using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
 using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Widget;
+using PortableServices.Helpers;
 using TelraVia.Android.Views;
+using ValsaVik.Business.Library.Model.Stock;
 using Fragment = Android.Support.V4.App.Fragment;
 
 namespace TelraVia.Android.Activities
@@ -36,6 +40,19 @@ namespace TelraVia.Android.Activities
             }
 
             ShowHome();
+            ThreadPool.QueueUserWorkItem(o => StartFirstGroup());
+        }
+
+        /// <summary>
+        /// The home feed shows the first top-level group of the menu.
+        /// </summary>
+        private async void StartFirstGroup()
+        {
+            IList<ArticleGroup> groups = CloudDataHelper.Instance.GetItems<ArticleGroup>();
+            if (groups == null || groups.Count == 0)
+                groups = await CloudDataHelper.Instance.SyncItems<ArticleGroup>();
+            if (groups != null)
+                SharedArticleGroupHelper.SetFirstGroup(SharedArticleGroupHelper.GetTopLevelGroups(groups.ToList()).FirstOrDefault());
         }
 
         /// <summary>
