@@ -22,8 +22,17 @@ namespace Android.Support.V4.App
         public Context Context => Activity;
         public View View { get; internal set; }
         internal int ContainerId { get; set; }
+        private FragmentManager _childFragmentManager;
+
+        /// <summary>Places fragments into containers inside this fragment's view.</summary>
+        public FragmentManager ChildFragmentManager => _childFragmentManager ?? (_childFragmentManager = new FragmentManager(this));
 
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
+
+        /// <summary>Runs once the view OnCreateView returned is in its container.</summary>
+        public virtual void OnViewCreated(View view, Bundle savedInstanceState)
+        {
+        }
 
         public virtual void OnResume()
         {
@@ -61,10 +70,16 @@ namespace Android.Support.V4.App
     public class FragmentManager : Java.Lang.Object
     {
         private readonly FragmentActivity _activity;
+        private readonly Fragment _parent;
 
         internal FragmentManager(FragmentActivity activity)
         {
             _activity = activity;
+        }
+
+        internal FragmentManager(Fragment parent)
+        {
+            _parent = parent;
         }
 
         /// <summary>The added fragments, oldest first.</summary>
@@ -72,10 +87,11 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
-        /// <summary>Detaches the container's fragments, then attaches the new one: OnCreateView, its view into the container, and OnResume if the activity is resumed.</summary>
+        /// <summary>Detaches the container's fragments, then attaches the new one: OnCreateView, its view into the container, OnViewCreated, and OnResume if the activity is resumed.</summary>
         internal void Replace(int containerViewId, Fragment fragment)
         {
-            var container = _activity.FindViewById(containerViewId) as ViewGroup
+            var activity = _parent?.Activity ?? _activity;
+            var container = (_parent != null ? _parent.View?.FindViewById(containerViewId) : activity.FindViewById(containerViewId)) as ViewGroup
                 ?? throw new ArgumentException($"No view found for id 0x{containerViewId:x} ({AppResources.NameOf("Id", containerViewId)}) for fragment {fragment.GetType().Name}");
             foreach (var old in Fragments.Where(f => f.ContainerId == containerViewId).ToList())
             {
@@ -84,12 +100,16 @@ namespace Android.Support.V4.App
                 old.View = null;
                 old.Activity = null;
             }
-            fragment.Activity = _activity;
+            fragment.Activity = activity;
             fragment.ContainerId = containerViewId;
             Fragments.Add(fragment);
-            fragment.View = fragment.OnCreateView(LayoutInflater.From(_activity), container, null);
-            if (fragment.View != null) container.AddView(fragment.View);
-            if (_activity.IsResumed) fragment.OnResume();
+            fragment.View = fragment.OnCreateView(LayoutInflater.From(activity), container, null);
+            if (fragment.View != null)
+            {
+                container.AddView(fragment.View);
+                fragment.OnViewCreated(fragment.View, null);
+            }
+            if (activity.IsResumed) fragment.OnResume();
         }
     }
 

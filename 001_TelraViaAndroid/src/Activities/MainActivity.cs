@@ -18,6 +18,7 @@ namespace TelraVia.Android.Activities
         // The drawer's entries that have a screen, in order, with their titles.
         private static readonly Dictionary<DrawerItem, int> Entries = new Dictionary<DrawerItem, int>
         {
+            { DrawerItem.Profile, Resource.String.menuAccount },
         };
 
         private bool _home;
@@ -46,6 +47,9 @@ namespace TelraVia.Android.Activities
             Fragment screen = null;
             switch (item)
             {
+                case DrawerItem.Profile:
+                    screen = Common.AccountStorage.Instance.GetAccount() == null ? new Views.Account.AccountPersonalInfoFragment() : new Views.Account.ProfileFragment();
+                    break;
             }
             if (screen == null)
                 return;
