@@ -36,11 +36,11 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void OrderingAnArticleWithOptionsAddsItWithTheChosenToppingAndSauce()
+        public void OrderingAnArticleWithOptionsAddsItWithTheToppingAndSauceChosenOnItsScreen()
         {
             CartHelper.Instance.SetCart(new Document { Lots = new List<Lot>() });
 
-            var screen = Phone.Run("tap btn_order#1", "tap btn_plus#1", "tap btn_plus#3", "tap btn_add_to_cart");
+            var screen = Phone.Run("tap btn_order#1", "tap btn_plus#2", "back", "tap btn_order#1", "tap btn_plus#1", "tap btn_plus#3", "tap btn_add_to_cart");
 
             Assert.Contains("[ArticleDetails]", screen);
             Assert.Contains("TextView #title \"Extra cheese\"", screen);

@@ -33,11 +33,10 @@ namespace TelraVia.Android.Activities
 
             Guid id = Guid.Parse(Intent.GetStringExtra("ArticleId"));
             if (CartHelper.Instance.SelectedLot?.Article?.Id == id)
-            {
                 _lot = CartHelper.Instance.SelectedLot;
-                CartHelper.Instance.ApplyLot(_lot);
-            }
             CartHelper.Instance.SelectedLot = null;
+            // The cart line's toppings and sauces, or none chosen yet (not those of a screen left with back).
+            CartHelper.Instance.ApplyLot(_lot ?? new Lot());
 
             FindViewById<Button>(Resource.Id.btn_add_to_cart).Click += AddToCart;
             ThreadPool.QueueUserWorkItem(o => GetArticle(id));
