@@ -1,6 +1,6 @@
 /*
- * Start-up of the app process: the brand the app runs as, and the SQLite file of the catalogue cache in the app's
- * private files folder.
+ * Start-up of the app process: the brand the app runs as, the SQLite file of the catalogue cache in the app's
+ * private files folder, and the language chosen in the settings for the catalogue's names.
  */
 using System.IO;
 using Android.App;
@@ -17,6 +17,7 @@ namespace TelraVia.Android
             base.OnCreate();
             SharedConfig.AppType = ApplicationType.Jaldaria;
             CloudDataHelper.DatabasePath = Path.Combine(FilesDir.AbsolutePath, "cloud.db3");
+            SharedTranslationsHelper.Locale = Helpers.Settings.Language;
         }
     }
 }

@@ -15,7 +15,8 @@ namespace Enterprise.Tests
     /// and trusts that certificate in this process only: SSL_CERT_FILE names the system CA file plus
     /// the certificate. It is set with the C library's setenv, because the certificate store reads the
     /// native environment once, at its first use, which the server's start already is. Then it signs
-    /// in and registers the shared Card.
+    /// in and registers the shared Card. It accepts the app's login too, and one instance serves every test class of
+    /// the "Bonus service" collection.
     /// </summary>
     public class BonusServiceFixture : IDisposable
     {
@@ -37,7 +38,7 @@ namespace Enterprise.Tests
                 File.WriteAllText(Path.Combine(dir, "bundle.pem"), (File.Exists(system) ? File.ReadAllText(system) + "\n" : "") + certificate.ExportCertificatePem() + "\n");
             }
             setenv("SSL_CERT_FILE", Path.Combine(dir, "bundle.pem"), 1);
-            Server = BonusServer.Start(new[] { "--users", "cashier:secret", "--cert", Path.Combine(dir, "cert.pem"), "--key", Path.Combine(dir, "key.pem") });
+            Server = BonusServer.Start(new[] { "--users", "cashier:secret;demo:demo", "--cert", Path.Combine(dir, "cert.pem"), "--key", Path.Combine(dir, "key.pem") });
             BonusServiceClient.Endpoint = Server.Url;
 
             BonusServiceTests.Call<AuthorizationResult>(a => Client.BonusAuth("cashier", "secret", a));
@@ -51,7 +52,13 @@ namespace Enterprise.Tests
         }
     }
 
-    public class BonusServiceTests : IClassFixture<BonusServiceFixture>
+    [CollectionDefinition("Bonus service")]
+    public class BonusServiceCollection : ICollectionFixture<BonusServiceFixture>
+    {
+    }
+
+    [Collection("Bonus service")]
+    public class BonusServiceTests
     {
         private readonly BonusServiceClient _client;
 

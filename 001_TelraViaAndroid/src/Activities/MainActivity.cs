@@ -7,7 +7,9 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Widget;
+using TelraVia.Android.Preferences;
 using TelraVia.Android.Views;
+using TelraVia.Android.Views.Bonus;
 using Fragment = Android.Support.V4.App.Fragment;
 
 namespace TelraVia.Android.Activities
@@ -18,6 +20,8 @@ namespace TelraVia.Android.Activities
         // The drawer's entries that have a screen, in order, with their titles.
         private static readonly Dictionary<DrawerItem, int> Entries = new Dictionary<DrawerItem, int>
         {
+            { DrawerItem.GetBonus, Resource.String.menu_get_bonus_title },
+            { DrawerItem.Settings, Resource.String.menu_settings_title },
         };
 
         private bool _home;
@@ -46,6 +50,12 @@ namespace TelraVia.Android.Activities
             Fragment screen = null;
             switch (item)
             {
+                case DrawerItem.GetBonus:
+                    screen = new BonusFragment();
+                    break;
+                case DrawerItem.Settings:
+                    StartActivity(new Intent(this, typeof(ApplicationPreferences)));
+                    return;
             }
             if (screen == null)
                 return;
