@@ -69,5 +69,26 @@ namespace Enterprise.Tests
             Assert.Contains("Sign up in your profile to collect bonuses", signedOut);
             Assert.DoesNotContain("Bonuses:", signedOut);
         }
+
+        [Fact]
+        public void ChosenLanguageNamesTheCatalogueFromTheNextStartOn()
+        {
+            var dir = Directory.CreateTempSubdirectory("settings-screen-").FullName;
+            var locale = SharedTranslationsHelper.Locale;
+            try
+            {
+                var chosen = Phone.RunWith(new[] { "--data", dir }, "tap Settings", "select languageSpinner 2");
+                Assert.Contains("TextView #title \"Mushroom pizza\"", chosen);
+                Assert.Contains("Spinner #languageSpinner \"ro\" (options: en | ru | ro)", chosen);
+
+                // A new app process starts with the default language.
+                SharedTranslationsHelper.Locale = locale;
+                Assert.Contains("TextView #title \"Pizza cu ciuperci\"", Phone.RunWith(new[] { "--data", dir }));
+            }
+            finally
+            {
+                SharedTranslationsHelper.Locale = locale;
+            }
+        }
     }
 }
