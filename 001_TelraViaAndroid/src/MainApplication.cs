@@ -1,6 +1,7 @@
 /*
  * Start-up of the app process: the brand the app runs as, the SQLite file of the catalogue cache in the app's
- * private files folder, and the stored account's id as the signed-in user sent with the mobile API calls.
+ * private files folder, the stored account's id as the signed-in user sent with the mobile API calls, and the
+ * language chosen in the settings for the catalogue's names.
  */
 using System.IO;
 using Android.App;
@@ -18,6 +19,7 @@ namespace TelraVia.Android
             SharedConfig.AppType = ApplicationType.Jaldaria;
             CloudDataHelper.DatabasePath = Path.Combine(FilesDir.AbsolutePath, "cloud.db3");
             CloudDataHelper.Reference = Common.AccountStorage.Instance.Id;
+            SharedTranslationsHelper.Locale = Helpers.Settings.Language;
         }
     }
 }

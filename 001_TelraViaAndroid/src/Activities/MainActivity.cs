@@ -10,7 +10,9 @@ using Android.Content;
 using Android.OS;
 using Android.Widget;
 using PortableServices.Helpers;
+using TelraVia.Android.Preferences;
 using TelraVia.Android.Views;
+using TelraVia.Android.Views.Bonus;
 using ValsaVik.Business.Library.Model.Stock;
 using Fragment = Android.Support.V4.App.Fragment;
 
@@ -23,6 +25,8 @@ namespace TelraVia.Android.Activities
         private static readonly Dictionary<DrawerItem, int> Entries = new Dictionary<DrawerItem, int>
         {
             { DrawerItem.Profile, Resource.String.menuAccount },
+            { DrawerItem.GetBonus, Resource.String.menu_get_bonus_title },
+            { DrawerItem.Settings, Resource.String.menu_settings_title },
         };
 
         private bool _home;
@@ -67,6 +71,12 @@ namespace TelraVia.Android.Activities
                 case DrawerItem.Profile:
                     screen = Common.AccountStorage.Instance.GetAccount() == null ? new Views.Account.AccountPersonalInfoFragment() : new Views.Account.ProfileFragment();
                     break;
+                case DrawerItem.GetBonus:
+                    screen = new BonusFragment();
+                    break;
+                case DrawerItem.Settings:
+                    StartActivity(new Intent(this, typeof(ApplicationPreferences)));
+                    return;
             }
             if (screen == null)
                 return;
