@@ -34,6 +34,7 @@ namespace TelraVia.Android.Activities
                 entry.Click += (s, e) => Open(item.Key);
                 drawer.AddView(entry);
             }
+            FindViewById<TextView>(Resource.Id.cart).Click += (s, e) => StartActivity(new Intent(this, typeof(ShoppingCart)));
 
             ShowHome();
         }
