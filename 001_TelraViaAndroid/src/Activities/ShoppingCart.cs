@@ -85,7 +85,6 @@ namespace TelraVia.Android.Activities
         {
             try
             {
-                CloudDataHelper.Reference = AccountStorage.Instance.Id;
                 var addresses = await CloudDataHelper.Instance.ServicesCAuthall<List<JaldariaUserAddress>>(
                         CloudDataHelper.JaldariaEndpoint + "/UserAddressSearch", new { address = new JaldariaUserAddress() });
 
@@ -134,7 +133,6 @@ namespace TelraVia.Android.Activities
 
                 var order = CartHelper.Instance.GetCart().ToJaldariaOrder().BindDeliveryInfo(CartHelper.Instance.DeliveryInfo);
 
-                CloudDataHelper.Reference = AccountStorage.Instance.Id;
                 var result = await CloudDataHelper.Instance.ServicesCAuthall<JaldariaOrder>(CloudDataHelper.JaldariaEndpoint + "/OrderCreate",
                                                                                               new JaldariaCommonRestModel<JaldariaOrder>(order));
 
