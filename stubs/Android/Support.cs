@@ -38,6 +38,10 @@ namespace Android.Support.V4.App
         {
         }
 
+        public virtual void OnDestroyView()
+        {
+        }
+
         public virtual void OnActivityResult(int requestCode, int resultCode, Intent data)
         {
         }
@@ -87,7 +91,7 @@ namespace Android.Support.V4.App
 
         public FragmentTransaction BeginTransaction() => new FragmentTransaction(this);
 
-        /// <summary>Detaches the container's fragments, then attaches the new one: OnCreateView, its view into the container, OnViewCreated, and OnResume if the activity is resumed.</summary>
+        /// <summary>Detaches the container's fragments (OnDestroyView), then attaches the new one: OnCreateView, its view into the container, OnViewCreated, and OnResume if the activity is resumed.</summary>
         internal void Replace(int containerViewId, Fragment fragment)
         {
             var activity = _parent?.Activity ?? _activity;
@@ -97,6 +101,7 @@ namespace Android.Support.V4.App
             {
                 Fragments.Remove(old);
                 old.View?.Parent?.RemoveView(old.View);
+                old.OnDestroyView();
                 old.View = null;
                 old.Activity = null;
             }
