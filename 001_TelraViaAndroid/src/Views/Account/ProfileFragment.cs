@@ -14,7 +14,8 @@ namespace TelraVia.Android.Views.Account
         private readonly Fragment[] _tabs =
         {
             new PersonalInfoTabFragment(),
-            new AccountAddressesFragment()
+            new AccountAddressesFragment(),
+            new AccountHistoryFragment()
         };
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
