@@ -28,9 +28,10 @@ namespace TelraVia.Android
         {
             public const int adbtn_apply = 0x7f05002f;
             public const int address_list = 0x7f050025;
-            public const int amount = 0x7f05003a;
+            public const int amount = 0x7f05003c;
             public const int btnSignUp = 0x7f050020;
-            public const int btn_delete = 0x7f050036;
+            public const int btn_delete = 0x7f050038;
+            public const int btn_filter = 0x7f050032;
             public const int btn_minus = 0x7f05000d;
             public const int btn_order = 0x7f05000a;
             public const int btn_plus = 0x7f05000f;
@@ -38,14 +39,14 @@ namespace TelraVia.Android
             public const int card_image = 0x7f050004;
             public const int check = 0x7f05000b;
             public const int citiesSpinner_account = 0x7f05001f;
-            public const int city = 0x7f050034;
-            public const int code = 0x7f050037;
+            public const int city = 0x7f050036;
+            public const int code = 0x7f050039;
             public const int content = 0x7f050003;
-            public const int date = 0x7f050038;
+            public const int date = 0x7f05003a;
             public const int description = 0x7f050008;
-            public const int dishName = 0x7f05003b;
-            public const int dishes = 0x7f050039;
-            public const int distance = 0x7f050031;
+            public const int dishName = 0x7f05003d;
+            public const int dishes = 0x7f05003b;
+            public const int distance = 0x7f050033;
             public const int drawer = 0x7f050002;
             public const int editText_DiscountCard = 0x7f050018;
             public const int edit_discount_card = 0x7f05002e;
@@ -61,26 +62,27 @@ namespace TelraVia.Android
             public const int layoutHolder = 0x7f05002a;
             public const int layout_discount_card = 0x7f05002d;
             public const int layout_phone = 0x7f05002b;
-            public const int line1 = 0x7f050033;
+            public const int line1 = 0x7f050035;
             public const int list = 0x7f050013;
             public const int loadingCar = 0x7f050011;
             public const int new_image = 0x7f050005;
             public const int overlay_text = 0x7f050006;
-            public const int phone = 0x7f050035;
+            public const int phone = 0x7f050037;
             public const int preferencesContent = 0x7f050001;
             public const int preferencesToolbar = 0x7f050000;
             public const int price = 0x7f050009;
             public const int progressBar = 0x7f050030;
             public const int progress_bar = 0x7f050023;
             public const int quantity = 0x7f05000e;
-            public const int service_icons = 0x7f050032;
+            public const int service_icons = 0x7f050034;
+            public const int services = 0x7f050031;
             public const int textinputlayout_create_password = 0x7f05001b;
             public const int textinputlayout_email = 0x7f050019;
             public const int textinputlayout_phone = 0x7f050016;
             public const int textinputlayout_repeat_password = 0x7f05001d;
             public const int textinputlayout_userName = 0x7f050014;
             public const int title = 0x7f050007;
-            public const int toppingName = 0x7f05003c;
+            public const int toppingName = 0x7f05003e;
             public const int toppings = 0x7f05000c;
             public const int total_amount = 0x7f050010;
             public const int tv_emptyText = 0x7f050024;
@@ -101,17 +103,19 @@ namespace TelraVia.Android
             public const int card_topping = 0x7f030007;
             public const int fragment_account_history = 0x7f030008;
             public const int fragment_account_personal_info = 0x7f030009;
-            public const int fragment_home_header = 0x7f03000a;
-            public const int fragment_my_address_list = 0x7f03000b;
-            public const int fragment_personal_info_tab = 0x7f03000c;
-            public const int spinner_item = 0x7f03000d;
-            public const int View_Article = 0x7f03000e;
-            public const int view_branch = 0x7f03000f;
-            public const int View_Group = 0x7f030010;
-            public const int view_item_list_address = 0x7f030011;
-            public const int view_item_list_order = 0x7f030012;
-            public const int view_order_dish = 0x7f030013;
-            public const int View_Post = 0x7f030014;
+            public const int fragment_catalogue = 0x7f03000a;
+            public const int fragment_home_header = 0x7f03000b;
+            public const int fragment_my_address_list = 0x7f03000c;
+            public const int fragment_personal_info_tab = 0x7f03000d;
+            public const int fragment_restaurants = 0x7f03000e;
+            public const int spinner_item = 0x7f03000f;
+            public const int View_Article = 0x7f030010;
+            public const int view_branch = 0x7f030011;
+            public const int View_Group = 0x7f030012;
+            public const int view_item_list_address = 0x7f030013;
+            public const int view_item_list_order = 0x7f030014;
+            public const int view_order_dish = 0x7f030015;
+            public const int View_Post = 0x7f030016;
         }
 
         public static partial class String
@@ -147,9 +151,12 @@ namespace TelraVia.Android
             public const int passwordRepeatNotValid = 0x7f04001e;
             public const int phone = 0x7f040007;
             public const int signupInProgress = 0x7f04001f;
+            public const int title_menu = 0x7f040023;
             public const int title_my_addresses = 0x7f040016;
+            public const int title_news = 0x7f040025;
             public const int title_please_wait = 0x7f040014;
             public const int title_profile_settings = 0x7f040020;
+            public const int title_restaurants = 0x7f040024;
             public const int visit = 0x7f040002;
         }
     }

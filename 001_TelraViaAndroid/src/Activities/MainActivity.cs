@@ -8,6 +8,7 @@ using Android.Content;
 using Android.OS;
 using Android.Widget;
 using TelraVia.Android.Views;
+using TelraVia.Android.Views.Catalogue;
 using Fragment = Android.Support.V4.App.Fragment;
 
 namespace TelraVia.Android.Activities
@@ -18,6 +19,9 @@ namespace TelraVia.Android.Activities
         // The drawer's entries that have a screen, in order, with their titles.
         private static readonly Dictionary<DrawerItem, int> Entries = new Dictionary<DrawerItem, int>
         {
+            { DrawerItem.Menu, Resource.String.title_menu },
+            { DrawerItem.Restaurants, Resource.String.title_restaurants },
+            { DrawerItem.News, Resource.String.title_news },
         };
 
         private bool _home;
@@ -46,6 +50,15 @@ namespace TelraVia.Android.Activities
             Fragment screen = null;
             switch (item)
             {
+                case DrawerItem.Menu:
+                    screen = new MenuFragment();
+                    break;
+                case DrawerItem.Restaurants:
+                    screen = new RestaurantsFragment();
+                    break;
+                case DrawerItem.News:
+                    screen = new NewsFragment();
+                    break;
             }
             if (screen == null)
                 return;
