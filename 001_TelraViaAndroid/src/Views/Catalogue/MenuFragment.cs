@@ -3,8 +3,10 @@
  * articles. A tap on an article opens its details; its order button puts it in the cart, or opens the details when the
  * article has options to choose first.
  */
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
@@ -27,38 +29,57 @@ namespace TelraVia.Android.Views.Catalogue
             _list = view.FindViewById<RecyclerView>(Resource.Id.list);
             _list.SetLayoutManager(new LinearLayoutManager(global::Android.App.Application.Context));
 
-            GetGroups();
+            ThreadPool.QueueUserWorkItem(o => GetGroups());
 
             return view;
         }
 
         async void GetGroups()
         {
-            _groups = CloudDataHelper.Instance.GetItems<ArticleGroup>();
-            if (_groups == null || _groups.Count == 0)
-                _groups = await CloudDataHelper.Instance.SyncItems<ArticleGroup>();
+            try
+            {
+                _groups = CloudDataHelper.Instance.GetItems<ArticleGroup>();
+                if (_groups == null || _groups.Count == 0)
+                    _groups = await CloudDataHelper.Instance.SyncItems<ArticleGroup>();
 
-            if (_groups == null)
-                return;
+                if (_groups == null)
+                    return;
 
-            ShowGroups(SharedArticleGroupHelper.GetTopLevelGroups(_groups.ToList()));
+                var groups = SharedArticleGroupHelper.GetTopLevelGroups(_groups.ToList());
+                Activity?.RunOnUiThread(() => ShowGroups(groups));
+            }
+            catch (Exception)
+            {
+                // ignored
+            }
         }
 
         async void GetArticles(ArticleGroup group)
         {
-            var articles = CloudDataHelper.Instance.GetItems<Article>();
-            if (articles == null || articles.Count == 0)
-                articles = await CloudDataHelper.Instance.SyncItems<Article>();
+            try
+            {
+                var articles = CloudDataHelper.Instance.GetItems<Article>();
+                if (articles == null || articles.Count == 0)
+                    articles = await CloudDataHelper.Instance.SyncItems<Article>();
 
-            if (articles == null)
-                return;
+                if (articles == null)
+                    return;
 
-            articles = articles.Where(x => x.DeletedOn == null &&
-                                           x.ArticleGroups?.FirstOrDefault(y => y.Id == group.Id) != null)
-                               .ToList();
-            var adapter = new MyArticleRecyclerViewAdapter(SharedArticleHelper.SortArticles(articles, group));
-            adapter.ItemClick += ArticleClick;
-            _list.SetAdapter(adapter);
+                articles = articles.Where(x => x.DeletedOn == null &&
+                                               x.ArticleGroups?.FirstOrDefault(y => y.Id == group.Id) != null)
+                                   .ToList();
+                var sorted = SharedArticleHelper.SortArticles(articles, group);
+                Activity?.RunOnUiThread(() =>
+                {
+                    var adapter = new MyArticleRecyclerViewAdapter(sorted);
+                    adapter.ItemClick += ArticleClick;
+                    _list.SetAdapter(adapter);
+                });
+            }
+            catch (Exception)
+            {
+                // ignored
+            }
         }
 
         void ShowGroups(List<ArticleGroup> groups)
@@ -74,7 +95,7 @@ namespace TelraVia.Android.Views.Catalogue
             if (subGroups != null && subGroups.Count > 0)
                 ShowGroups(subGroups);
             else
-                GetArticles(group);
+                ThreadPool.QueueUserWorkItem(o => GetArticles(group));
         }
 
         void ArticleClick(object sender, ArticleClickEventArgs e)

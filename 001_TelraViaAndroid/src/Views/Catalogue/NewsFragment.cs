@@ -1,7 +1,9 @@
 /*
  * The news: the posts that are not deleted.
  */
+using System;
 using System.Linq;
+using System.Threading;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
@@ -22,21 +24,29 @@ namespace TelraVia.Android.Views.Catalogue
             _list = view.FindViewById<RecyclerView>(Resource.Id.list);
             _list.SetLayoutManager(new LinearLayoutManager(global::Android.App.Application.Context));
 
-            GetPosts();
+            ThreadPool.QueueUserWorkItem(o => GetPosts());
 
             return view;
         }
 
         async void GetPosts()
         {
-            var posts = CloudDataHelper.Instance.GetItems<Post>();
-            if (posts == null || posts.Count == 0)
-                posts = await CloudDataHelper.Instance.SyncItems<Post>();
+            try
+            {
+                var posts = CloudDataHelper.Instance.GetItems<Post>();
+                if (posts == null || posts.Count == 0)
+                    posts = await CloudDataHelper.Instance.SyncItems<Post>();
 
-            if (posts == null)
-                return;
+                if (posts == null)
+                    return;
 
-            _list.SetAdapter(new MyPostRecyclerViewAdapter(posts.Where(x => x.DeletedOn == null).ToList()));
+                var list = posts.Where(x => x.DeletedOn == null).ToList();
+                Activity?.RunOnUiThread(() => _list.SetAdapter(new MyPostRecyclerViewAdapter(list)));
+            }
+            catch (Exception)
+            {
+                // ignored
+            }
         }
     }
 }

@@ -2,8 +2,10 @@
  * The restaurants, nearest first, with a filter of the services they offer: the ticked services become
  * SharedBranchHelper.SelectedOptions, and the filter button then lists only the restaurants that have all of them.
  */
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using Android.OS;
 using Android.Support.V7.Widget;
 using Android.Views;
@@ -32,27 +34,39 @@ namespace TelraVia.Android.Views.Catalogue
             _list.SetLayoutManager(new LinearLayoutManager(global::Android.App.Application.Context));
             view.FindViewById<Button>(Resource.Id.btn_filter).Click += (s, e) => ShowBranches();
 
-            GetBranches();
+            ThreadPool.QueueUserWorkItem(o => GetBranches());
 
             return view;
         }
 
         async void GetBranches()
         {
-            _branchGroups = CloudDataHelper.Instance.GetItems<BranchGroup>();
-            if (_branchGroups == null || _branchGroups.Count == 0)
-                _branchGroups = await CloudDataHelper.Instance.SyncItems<BranchGroup>();
+            try
+            {
+                var branchGroups = CloudDataHelper.Instance.GetItems<BranchGroup>();
+                if (branchGroups == null || branchGroups.Count == 0)
+                    branchGroups = await CloudDataHelper.Instance.SyncItems<BranchGroup>();
 
-            _branches = CloudDataHelper.Instance.GetItems<Branch>();
-            if (_branches == null || _branches.Count == 0)
-                _branches = await CloudDataHelper.Instance.SyncItems<Branch>();
+                var branches = CloudDataHelper.Instance.GetItems<Branch>();
+                if (branches == null || branches.Count == 0)
+                    branches = await CloudDataHelper.Instance.SyncItems<Branch>();
 
-            if (_branches == null)
-                return;
+                if (branches == null)
+                    return;
 
-            _filter = new MyBranchGroupRecyclerViewAdapter(SharedBranchHelper.GetDistinctServices(_branches));
-            _services.SetAdapter(_filter);
-            ShowBranches();
+                Activity?.RunOnUiThread(() =>
+                {
+                    _branchGroups = branchGroups;
+                    _branches = branches;
+                    _filter = new MyBranchGroupRecyclerViewAdapter(SharedBranchHelper.GetDistinctServices(_branches));
+                    _services.SetAdapter(_filter);
+                    ShowBranches();
+                });
+            }
+            catch (Exception)
+            {
+                // ignored
+            }
         }
 
         void ShowBranches()
