@@ -13,6 +13,7 @@ using PortableServices.Helpers;
 using TelraVia.Android.Preferences;
 using TelraVia.Android.Views;
 using TelraVia.Android.Views.Bonus;
+using TelraVia.Android.Views.Catalogue;
 using ValsaVik.Business.Library.Model.Stock;
 using Fragment = Android.Support.V4.App.Fragment;
 
@@ -24,6 +25,9 @@ namespace TelraVia.Android.Activities
         // The drawer's entries that have a screen, in order, with their titles.
         private static readonly Dictionary<DrawerItem, int> Entries = new Dictionary<DrawerItem, int>
         {
+            { DrawerItem.Menu, Resource.String.title_menu },
+            { DrawerItem.Restaurants, Resource.String.title_restaurants },
+            { DrawerItem.News, Resource.String.title_news },
             { DrawerItem.Profile, Resource.String.menuAccount },
             { DrawerItem.GetBonus, Resource.String.menu_get_bonus_title },
             { DrawerItem.Settings, Resource.String.menu_settings_title },
@@ -69,6 +73,15 @@ namespace TelraVia.Android.Activities
             Fragment screen = null;
             switch (item)
             {
+                case DrawerItem.Menu:
+                    screen = new MenuFragment();
+                    break;
+                case DrawerItem.Restaurants:
+                    screen = new RestaurantsFragment();
+                    break;
+                case DrawerItem.News:
+                    screen = new NewsFragment();
+                    break;
                 case DrawerItem.Profile:
                     screen = Common.AccountStorage.Instance.GetAccount() == null ? new Views.Account.AccountPersonalInfoFragment() : new Views.Account.ProfileFragment();
                     break;
