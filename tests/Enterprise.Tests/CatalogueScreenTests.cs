@@ -39,6 +39,17 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ALunchNotServedTodayKeepsItsOrderButtonDisabled()
+        {
+            // Of two lunches on different weekdays of different weeks, at most one can be ordered on any day.
+            var screens = Screens(Phone.Run("tap Menu", "tap Lunch of the day"));
+
+            Assert.Contains("\"Monday lunch\"", screens[2]);
+            Assert.Contains("\"Wednesday lunch\"", screens[2]);
+            Assert.Contains("Button #btn_order \"Order\" (disabled)", screens[2]);
+        }
+
+        [Fact]
         public void RestaurantsAreSortedByDistanceAndNarrowedToThoseWithEveryTickedService()
         {
             try
