@@ -31,19 +31,18 @@ namespace Enterprise.Tests
 
         private void SignUpWithAddress()
         {
-            Phone.RunWith(Data, "tap Account", "type edittext_thai Ann", "type edittext_phone 069123456",
-                $"type edittext_email ann.{Guid.NewGuid():N}@example.com", "type edittext_create_password secret",
-                "type edittext_repeat_password secret", "tap btnSignUp",
+            var address = new[]
+            {
                 "tap Account", "tap My addresses", "tap fab", "type address_name Home", "type address_street Main St",
-                "type address_house 5", "type address_apartment 12", "type address_phone 069000111", "tap btn_save_address");
+                "type address_house 5", "type address_apartment 12", "type address_phone 069000111", "tap btn_save_address"
+            };
+            Phone.RunWith(Data, Phone.SignUpForm("secret", "secret").Concat(address).ToArray());
         }
-
-        private static string LastScreen(string output) => output.Trim().Split("\n\n").Last();
 
         [Fact]
         public void PlusAndMinusChangeTheLineAndTheTotalAndTheLastMinusEmptiesTheCart()
         {
-            var screens = Phone.Run("tap btn_order#3", "tap cart", "tap btn_plus", "tap btn_minus", "tap btn_minus").Trim().Split("\n\n");
+            var screens = Phone.Screens(Phone.Run("tap btn_order#3", "tap cart", "tap btn_plus", "tap btn_minus", "tap btn_minus"));
 
             var cart = screens[3];
             Assert.Contains("TextView #title \"Mushroom pizza\"", cart);
@@ -67,13 +66,13 @@ namespace Enterprise.Tests
             Assert.Contains("toast: Your order was sent", output);
             var sent = CartHelper.Instance.SentOrder;
             Assert.Equal(("Ann", "069123456", 1, "Main St", "5", "12"), (sent.Name, sent.Phone, sent.City, sent.Street, sent.House, sent.Apartment));
-            var history = LastScreen(output);
+            var history = Phone.LastScreen(output);
             Assert.Contains("TextView #dishName \"Mushroom pizza x 1", history);
             Assert.Contains("TextView #amount \"110.00 MDL\"", history);
 
             output = Phone.RunWith(Data, "tap Account", "tap Order history", "tap code");
 
-            var cart = LastScreen(output);
+            var cart = Phone.LastScreen(output);
             Assert.Contains("[ShoppingCart]", cart);
             Assert.Contains("TextView #title \"Mushroom pizza\"", cart);
             Assert.Contains("TextView #cart_total \"110 MDL\"", cart);
@@ -85,12 +84,12 @@ namespace Enterprise.Tests
             var output = Phone.RunWith(Data, "tap btn_order#3", "tap cart", "tap btnSendOrder");
 
             Assert.Contains("toast: Sign up in the Profile to send an order", output);
-            Assert.Contains("TextView #title \"Mushroom pizza\"", LastScreen(output));
+            Assert.Contains("TextView #title \"Mushroom pizza\"", Phone.LastScreen(output));
 
             SignUpWithAddress();
             output = Phone.RunWith(Data.Concat(new[] { "--api", "http://127.0.0.1:1" }).ToArray(), "tap cart", "tap btnSendOrder");
 
-            var cart = LastScreen(output);
+            var cart = Phone.LastScreen(output);
             Assert.Contains("toast: Something went wrong, please try again", cart);
             Assert.Contains("TextView #title \"Mushroom pizza\"", cart);
             Assert.Contains("Button #btnSendOrder \"Send order\"", cart);

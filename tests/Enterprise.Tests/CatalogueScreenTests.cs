@@ -9,9 +9,6 @@ namespace Enterprise.Tests
 {
     public class CatalogueScreenTests
     {
-        // The printed screens, one per start or command.
-        private static string[] Screens(string output) => output.Split("\n\n", StringSplitOptions.RemoveEmptyEntries);
-
         private static void InOrder(string screen, params string[] texts)
         {
             var positions = texts.Select(x => screen.IndexOf(x, StringComparison.Ordinal)).ToArray();
@@ -24,7 +21,7 @@ namespace Enterprise.Tests
         {
             CartHelper.Instance.SetCart(new Document { Lots = new List<Lot>() });
 
-            var screens = Screens(Phone.Run("tap Menu", "tap Pizza", "tap Veggie pizza", "tap btn_order#2", "tap btn_order#1"));
+            var screens = Phone.Screens(Phone.Run("tap Menu", "tap Pizza", "tap Veggie pizza", "tap btn_order#2", "tap btn_order#1"));
 
             InOrder(screens[1], "\"Pizza\"", "\"Burgers\"", "\"Drinks\"");
             Assert.DoesNotContain("Veggie pizza", screens[1]);
@@ -42,7 +39,7 @@ namespace Enterprise.Tests
         public void ALunchNotServedTodayKeepsItsOrderButtonDisabled()
         {
             // Of two lunches on different weekdays of different weeks, at most one can be ordered on any day.
-            var screens = Screens(Phone.Run("tap Menu", "tap Lunch of the day"));
+            var screens = Phone.Screens(Phone.Run("tap Menu", "tap Lunch of the day"));
 
             Assert.Contains("\"Monday lunch\"", screens[2]);
             Assert.Contains("\"Wednesday lunch\"", screens[2]);
@@ -54,7 +51,7 @@ namespace Enterprise.Tests
         {
             try
             {
-                var screens = Screens(Phone.RunWith(new[] { "--location", "47.76,27.93" }, "tap Restaurants", "tap Parking", "tap btn_filter"));
+                var screens = Phone.Screens(Phone.RunWith(new[] { "--location", "47.76,27.93" }, "tap Restaurants", "tap Parking", "tap btn_filter"));
 
                 InOrder(screens[1], "Independentei St 5, Balti", "Stefan cel Mare Blvd 100", "Dacia Blvd 40");
                 Assert.Contains("#check (checked)", screens[3]);
@@ -71,7 +68,7 @@ namespace Enterprise.Tests
         [Fact]
         public void NewsListsThePosts()
         {
-            var screens = Screens(Phone.Run("tap News"));
+            var screens = Phone.Screens(Phone.Run("tap News"));
 
             InOrder(screens[1], "Two pizzas for the price of one on Tuesdays", "Try the new Pepperoni", "Demo Diner Balti is open");
         }

@@ -20,30 +20,17 @@ namespace Enterprise.Tests
 
         private string[] Data => new[] { "--data", _data };
 
-        private static string[] SignUpForm(string password, string repeat) => new[]
-        {
-            "tap Account",
-            "type edittext_thai Ann",
-            "type edittext_phone 069123456",
-            $"type edittext_email ann.{Guid.NewGuid():N}@example.com",
-            "type edittext_create_password " + password,
-            "type edittext_repeat_password " + repeat,
-            "tap btnSignUp"
-        };
-
         private void SignUp()
         {
-            Phone.RunWith(Data, SignUpForm("secret", "secret"));
+            Phone.RunWith(Data, Phone.SignUpForm("secret", "secret"));
         }
-
-        private static string LastScreen(string output) => output.Trim().Split("\n\n").Last();
 
         [Fact]
         public void SignUpSavesTheAccountAndTheProfileShowsItsTabs()
         {
-            var output = Phone.RunWith(Data, SignUpForm("secret", "secret").Append("tap Account").ToArray());
+            var output = Phone.RunWith(Data, Phone.SignUpForm("secret", "secret").Append("tap Account").ToArray());
 
-            var profile = LastScreen(output);
+            var profile = Phone.LastScreen(output);
             Assert.Contains("Button \"Profile\"", profile);
             Assert.Contains("Button \"My addresses\"", profile);
             Assert.Contains("TextView #txtView_username \"Ann\"", profile);
@@ -53,9 +40,9 @@ namespace Enterprise.Tests
         [Fact]
         public void SignUpWithPasswordsThatDifferShowsTheErrorAndStaysOnTheForm()
         {
-            var output = Phone.RunWith(Data, SignUpForm("secret", "secre7"));
+            var output = Phone.RunWith(Data, Phone.SignUpForm("secret", "secre7"));
 
-            var form = LastScreen(output);
+            var form = Phone.LastScreen(output);
             Assert.Contains("TextInputLayout #textinputlayout_repeat_password (error: Passwords do not match)", form);
             Assert.Contains("Button #btnSignUp \"Sign up\"", form);
         }
@@ -69,7 +56,7 @@ namespace Enterprise.Tests
                 "type edittext_create_password secret", "type edittext_repeat_password secret", "tap btnSignUp", "back", "tap Account");
 
             Assert.Contains("Button #btnSignUp \"Save\"", output);
-            Assert.Contains("TextView #txtView_username \"Anna\"", LastScreen(output));
+            Assert.Contains("TextView #txtView_username \"Anna\"", Phone.LastScreen(output));
         }
 
         [Fact]
@@ -84,8 +71,8 @@ namespace Enterprise.Tests
             Assert.Contains("TextView #title \"Home\"", output);
             Assert.Contains("TextView #line1 \"Main St, 5, apt. 12\"", output);
             Assert.Contains("[dialog] Delete?", output);
-            Assert.Contains("TextView #tv_emptyText \"No addresses yet\"", LastScreen(output));
-            Assert.DoesNotContain("#title", LastScreen(output));
+            Assert.Contains("TextView #tv_emptyText \"No addresses yet\"", Phone.LastScreen(output));
+            Assert.DoesNotContain("#title", Phone.LastScreen(output));
         }
 
         [Fact]
@@ -95,7 +82,7 @@ namespace Enterprise.Tests
 
             var output = Phone.RunWith(Data, "tap Account", "type edit_discount_card 5000", "tap adbtn_apply");
 
-            Assert.Contains("toast: Saved", LastScreen(output));
+            Assert.Contains("toast: Saved", Phone.LastScreen(output));
         }
     }
 }
