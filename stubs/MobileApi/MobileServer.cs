@@ -23,7 +23,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
@@ -34,6 +33,7 @@ using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PortableServices.Converters;
+using PortableServices.Extensions;
 using ValsaVik.Business.Library.Integration.Jaldaria;
 using ValsaVik.Business.Library.Model.Framework.Owner;
 using ValsaVik.Business.Library.Model.Stock;
@@ -293,10 +293,10 @@ namespace Stubs.MobileApi
             return order;
         }
 
-        /// <summary>The catalogue article whose code, stripped of non-digits, is the given one.</summary>
+        /// <summary>The catalogue article whose code, stripped of non-digits as the app does, is the given one.</summary>
         Article ByCode(string digits)
         {
-            return _articles.FirstOrDefault(a => Regex.Replace(a.Code ?? "", @"[^\d]", "") == digits) ?? throw new Fault(400, "ARTICLE_NOT_FOUND " + digits);
+            return _articles.FirstOrDefault(a => a.GetCode() == digits) ?? throw new Fault(400, "ARTICLE_NOT_FOUND " + digits);
         }
 
         JaldariaCombineCards Combine(JaldariaUser user, JaldariaCombineCards request)
