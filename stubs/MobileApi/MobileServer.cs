@@ -8,10 +8,13 @@
  *   POST /jaldaria/{Operation}            UserCreate, UserRead, UserUpdate, OrderSearch, OrderCreate
  *        (body {"Model": ...}); UserAddressSearch, UserAddressSave, UserAddressDelete
  *        (body {"address": ...}); CombineCards (body {"jaldariaCardsCombine": ...}).
- * Users, addresses, orders and card links are kept in memory. The signed-in user is the one whose Id
- * the "Reference" header carries; the address, order search and card calls answer 401 without one.
+ * Users, addresses, orders and card links are kept in memory (and in a file with --state). The
+ * signed-in user is the one whose Id the "Reference" header carries; the address, order search and
+ * card calls answer 401 without one.
  * Settings, on the command line:
- *   --port N   port on 127.0.0.1 (default 0: a free one; the URL is printed)
+ *   --port N       port on 127.0.0.1 (default 0: a free one; the URL is printed)
+ *   --state FILE   users, addresses, orders, card links and the address counter: read from FILE at
+ *                  start when it exists, written back to it after each call that changes them
  * Rules: an e-mail belongs to one user (else Error "USEREXIST"); a new user gets the next numeric Id
  * and a new Uid. An order takes the next OrderId and the time it was made, and each dish, sauce and
  * topping gets its catalogue article by the code's digits. A card keeps the Uid it was first combined
@@ -60,6 +63,7 @@ namespace Stubs.MobileApi
         readonly List<JaldariaOrder> _orders = new List<JaldariaOrder>();
         readonly Dictionary<string, string> _cardUids = new Dictionary<string, string>();
         int _lastAddress;
+        string _state, _stored;
         WebApplication _app;
 
         public string Url { get; private set; }
@@ -96,7 +100,8 @@ namespace Stubs.MobileApi
         public static MobileServer Start(string[] args)
         {
             var settings = new ConfigurationBuilder().AddCommandLine(args).Build();
-            var server = new MobileServer(Path.Combine(AppContext.BaseDirectory, "data"));
+            var server = new MobileServer(Path.Combine(AppContext.BaseDirectory, "data")) { _state = settings["state"] };
+            server.Restore();
             int port = int.Parse(settings["port"] ?? "0", CultureInfo.InvariantCulture);
             if (port == 0)
             {
@@ -131,6 +136,48 @@ namespace Stubs.MobileApi
             _lists[typeof(T).Name] = JsonConvert.SerializeObject(list, Settings);
         }
 
+        /// <summary>What --state FILE keeps between runs.</summary>
+        class State
+        {
+            public List<JaldariaUser> Users;
+            public List<JaldariaUserAddress> Addresses;
+            public List<JaldariaOrder> Orders;
+            public Dictionary<string, string> CardUids;
+            public int LastAddress;
+        }
+
+        string Snapshot()
+        {
+            return JsonConvert.SerializeObject(new State { Users = _users, Addresses = _addresses, Orders = _orders, CardUids = _cardUids, LastAddress = _lastAddress }, Settings);
+        }
+
+        void Restore()
+        {
+            if (_state != null && File.Exists(_state))
+            {
+                var state = JsonConvert.DeserializeObject<State>(File.ReadAllText(_state), Settings);
+                _users.AddRange(state.Users);
+                _addresses.AddRange(state.Addresses);
+                _orders.AddRange(state.Orders);
+                foreach (var card in state.CardUids)
+                {
+                    _cardUids[card.Key] = card.Value;
+                }
+                _lastAddress = state.LastAddress;
+            }
+            _stored = Snapshot();
+        }
+
+        /// <summary>With --state, writes the state to FILE when a call has changed it.</summary>
+        void Store()
+        {
+            var json = _state == null ? null : Snapshot();
+            if (json != null && json != _stored)
+            {
+                File.WriteAllText(_state, _stored = json);
+            }
+        }
+
         async Task Sync(HttpContext context)
         {
             if (!_lists.TryGetValue((string)context.Request.RouteValues["type"], out var json))
@@ -151,6 +198,7 @@ namespace Stubs.MobileApi
                 lock (_lock)
                 {
                     answer = JsonConvert.SerializeObject(Run((string)context.Request.RouteValues["operation"], body, context.Request.Headers["Reference"].ToString()), Settings);
+                    Store();
                 }
                 context.Response.ContentType = "application/json; charset=utf-8";
             }
