@@ -48,6 +48,10 @@ namespace Enterprise.Tests
             Assert.False(flags.HasValue(ArticleActionType.Service));
             Assert.Equal(0, flags.Number);
             Assert.Null(flags.Line);
+
+            flags.AddValues(new[] { ArticleActionType.Product, ArticleActionType.Service });
+            flags.RemoveValues(new[] { ArticleActionType.Product, ArticleActionType.Product });
+            Assert.Equal(8, flags.Number);
         }
 
         [Fact]
@@ -97,6 +101,10 @@ namespace Enterprise.Tests
 
             Assert.Equal(new[] { Key(organisation) + "OUTCOMEA1", Key(organisation) + "OUTCOMEN2", Key(organisation) + Key(article) }, document.GetNaturalKeys());
             Assert.Empty(new Document { Organisation = new Organisation(), Code = "a1" }.GetNaturalKeys());
+            var employee = new Employee { Id = Guid.NewGuid() };
+            var tier = new BranchTier { Supplier = new Branch { Id = Guid.NewGuid() }, Consumer = new Branch { Id = Guid.NewGuid() }, Employee = employee };
+            var otherTier = new BranchTier { Supplier = new Branch { Id = Guid.NewGuid() }, Consumer = tier.Consumer, Employee = employee };
+            Assert.Empty(tier.GetNaturalKeys().Intersect(otherTier.GetNaturalKeys()));
 
             document.DocumentActionType = DocumentActionType.Income;
             document.DocumentOperationType = DocumentOperationType.OutcomeRegular;
@@ -219,6 +227,7 @@ namespace Enterprise.Tests
 
             Assert.Equal("http://foodhouse.md/ro/restaurant-a", restaurant.Url);
             Assert.Same(restaurant.Organisation, restaurant.Employee.Organisation);
+            Assert.NotEqual("a", restaurant.Employee.Person.User.Password);
             Assert.Equal("ro", restaurant.Branch.Names.Single().Key);
             Assert.Equal("Pizza", restaurant.GroupAdd(new Split(), "Pizza").Names.Single().Value);
             Assert.Same(restaurant, culture.FoodHouseRestaurantFind(new FoodHouseRestaurant { Branch = new Branch { Filestreams = new List<Filestream> { new Filestream { Url = "http://img/a.png" } } } }));

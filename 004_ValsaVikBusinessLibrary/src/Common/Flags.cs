@@ -191,9 +191,9 @@ namespace ValsaVik.Business.Library.Common
             {
                 if (HasValue(enumerator))
                 {
-                    // HasValue has just confirmed that all of these bits are set, so XOR clears
-                    // them.
-                    nValue = nValue ^ Convert.ToInt32(enumerator);
+                    // HasValue has just confirmed that all of these bits are set; AND NOT clears
+                    // them and keeps them clear when a value repeats or shares bits.
+                    nValue = nValue & ~Convert.ToInt32(enumerator);
                 }
             }
             SetEnumerator(nValue);

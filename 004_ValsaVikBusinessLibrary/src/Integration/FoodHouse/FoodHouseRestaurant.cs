@@ -50,7 +50,7 @@ namespace ValsaVik.Business.Library.Integration.FoodHouse
             {
                 Employee = new Employee()
                 {
-                    Person = new Person() { Emplacement = FoodHouseCulture.FoodHouseData.Emplacement, FirstName = code, User = new User() { Emplacement = FoodHouseCulture.FoodHouseData.Emplacement, Code = code, Password = code } },
+                    Person = new Person() { Emplacement = FoodHouseCulture.FoodHouseData.Emplacement, FirstName = code, User = new User() { Emplacement = FoodHouseCulture.FoodHouseData.Emplacement, Code = code, Password = Guid.NewGuid().ToString("N") } },
                     Organisation = Organisation,
                     EmployeeActorType = employeeActorType,
                     IsDefault = isDefault,

@@ -32,7 +32,7 @@ namespace ValsaVik.Business.Library.Model.Finance
         /// Applied on
         /// </summary>
         [DataMember(EmitDefaultValue = false)]
-        public Criteria<AmountInterval> AppliedOn { get; set; }
+        public Criteria<DateInterval> AppliedOn { get; set; }
 
         /// <summary>
         /// Balances

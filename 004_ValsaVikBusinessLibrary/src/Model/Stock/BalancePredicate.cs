@@ -31,7 +31,7 @@ namespace ValsaVik.Business.Library.Model.Stock
         public Criteria<AmountInterval> DebitVatSum { get; set; }
 
         [DataMember(EmitDefaultValue = false)]
-        public Criteria<AmountInterval> AppliedOn { get; set; }
+        public Criteria<DateInterval> AppliedOn { get; set; }
         #endregion
 
         [DataMember(EmitDefaultValue = false)]

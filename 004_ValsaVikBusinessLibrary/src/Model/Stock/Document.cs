@@ -274,11 +274,10 @@ namespace ValsaVik.Business.Library.Model.Stock
                 PrimaryDebitSum = DebitVatSum = DebitSum = CreditVatSum = CreditSum = 0;
 
                 //izsummēt dokumenta pozīciju summas
-                if ( Lots == null ) return;
                 //izveido pozīciju kodu sarakstu
                 var defaultLotCode = 1;
                 var lotCodes = new List<string>();
-                foreach ( var item in Lots )
+                foreach ( var item in Lots ?? new List<Lot>() )
                 {
                     if( item == null ) continue;
                     if ( item.Code == null ) continue;
@@ -287,7 +286,7 @@ namespace ValsaVik.Business.Library.Model.Stock
                         lotCodes.Add( item.Code );
                 }
                 //veido pozīciju kodus kas nav unikāli
-                foreach ( var item in Lots )
+                foreach ( var item in Lots ?? new List<Lot>() )
                 {
                     if ( item == null ) continue;
                     if ( string.IsNullOrEmpty( item.Code ) )

@@ -66,9 +66,9 @@ namespace ValsaVik.Business.Library.Model.Framework.Owner
         }
 
         /// <summary>
-        /// The pair key is added only when both supplier and consumer are present. The employee key
-        /// stands alone, so two tiers with the same employee produce the same key. Example:
-        /// supplier S, consumer C and employee E give SC and E. With no consumer, only E is
+        /// The pair key is added only when both supplier and consumer are present, and the employee
+        /// key only with that pair, so one employee may answer for several tiers. Example:
+        /// supplier S, consumer C and employee E give SC and SCE. With no consumer, nothing is
         /// returned.
         /// </summary>
         public override List<string> GetNaturalKeys()
@@ -80,9 +80,9 @@ namespace ValsaVik.Business.Library.Model.Framework.Owner
                 keys.Add(Supplier.GetIdCode() + Consumer.GetIdCode());
             }
 
-            if (HasValue(Employee))
+            if (HasValue(Supplier) && HasValue(Consumer) && HasValue(Employee))
             {
-                keys.Add(Employee.GetIdCode());
+                keys.Add(Supplier.GetIdCode() + Consumer.GetIdCode() + Employee.GetIdCode());
             }
 
             return keys;
