@@ -79,7 +79,7 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void WithoutAnAccountOrWithoutTheServerTheOrderStaysInTheCart()
+        public void WithoutAnAccountOrWithoutTheServerTheOrderStaysInTheCartAndTheHistorySaysSo()
         {
             var output = Phone.RunWith(Data, "tap btn_order#3", "tap cart", "tap btnSendOrder");
 
@@ -94,6 +94,10 @@ namespace Enterprise.Tests
             Assert.Contains("TextView #title \"Mushroom pizza\"", cart);
             Assert.Contains("Button #btnSendOrder \"Send order\"", cart);
             Assert.DoesNotContain("(disabled)", cart);
+
+            var history = Phone.LastScreen(Phone.RunWith(Data.Concat(new[] { "--api", "http://127.0.0.1:1" }).ToArray(), "tap Account", "tap Order history"));
+            Assert.Contains("toast: Something went wrong, please try again", history);
+            Assert.DoesNotContain("#loadingCar", history);
         }
     }
 }

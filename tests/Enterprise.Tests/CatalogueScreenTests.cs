@@ -47,10 +47,11 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void RestaurantsAreSortedByDistanceAndNarrowedToThoseWithEveryTickedService()
+        public void RestaurantsShowTheirDescriptionsAreSortedByDistanceAndNarrowedToThoseWithEveryTickedService()
         {
             try
             {
+                Assert.Contains("TextView #description \"Next to the shopping mall, with its own car park\"", Phone.Run("tap Restaurants"));
                 var screens = Phone.Screens(Phone.RunWith(new[] { "--location", "47.76,27.93" }, "tap Restaurants", "tap Parking", "tap btn_filter"));
 
                 InOrder(screens[1], "Independentei St 5, Balti", "Stefan cel Mare Blvd 100", "Dacia Blvd 40");

@@ -48,15 +48,16 @@ namespace Enterprise.Tests
         }
 
         [Fact]
-        public void EditingTheProfileSavesTheNewName()
+        public void EditingTheProfileSavesTheNewNameAndTheCityChosenBeforeAResume()
         {
             SignUp();
 
-            var output = Phone.RunWith(Data, "tap Account", "tap Edit profile", "type edittext_thai Anna",
-                "type edittext_create_password secret", "type edittext_repeat_password secret", "tap btnSignUp", "back", "tap Account");
+            var output = Phone.RunWith(Data, "tap Account", "tap Edit profile", "type edittext_thai Anna", "select citiesSpinner_account 1", "tap cart", "back",
+                "type edittext_create_password secret", "type edittext_repeat_password secret", "tap btnSignUp", "back", "tap Account", "tap Edit profile");
 
             Assert.Contains("Button #btnSignUp \"Save\"", output);
-            Assert.Contains("TextView #txtView_username \"Anna\"", Phone.LastScreen(output));
+            Assert.Contains("TextView #txtView_username \"Anna\"", Phone.Screens(output)[11]);
+            Assert.Contains("Spinner #citiesSpinner_account \"Balti\"", Phone.LastScreen(output));
         }
 
         [Fact]

@@ -8,6 +8,7 @@
 using Android.App;
 using Android.Content;
 using Android.Support.V7.App;
+using AlertDialog = Android.Support.V7.App.AlertDialog;
 using Android.Widget;
 using System;
 using PortableServices.BonusService;

@@ -15,6 +15,7 @@ using Android.Support.V4.App;
 using Android.Support.Design.Widget;
 using Android.Support.V7.App;
 using System.Threading;
+using ValsaVik.Business.Library.Common;
 
 namespace TelraVia.Android.Views.Account
 {
@@ -85,8 +86,9 @@ namespace TelraVia.Android.Views.Account
                     });
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                MessageHelper.Instance.ShowError(new FaultExceptionDetail { Message = e.Message }, Activity);
             }
             finally
             {
@@ -142,6 +144,8 @@ namespace TelraVia.Android.Views.Account
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex);
+                dialog.Cancel();
+                MessageHelper.Instance.ShowError(new FaultExceptionDetail { Message = ex.Message }, Activity);
             }
         }
 

@@ -10,6 +10,8 @@ using ValsaVik.Business.Library.Integration.Jaldaria;
 using TelraVia.Android.Activities;
 using Plugin.CurrentActivity;
 using PortableServices.Extensions;
+using TelraVia.Android.Common;
+using ValsaVik.Business.Library.Common;
 
 namespace TelraVia.Android.Views.Account
 {
@@ -76,7 +78,8 @@ namespace TelraVia.Android.Views.Account
             catch (Exception e)
             {
                 System.Console.WriteLine(e);
-
+                Activity?.RunOnUiThread(() => { if (pb != null) pb.Visibility = ViewStates.Gone; });
+                MessageHelper.Instance.ShowError(new FaultExceptionDetail { Message = e.Message }, Activity);
             }
 
         }

@@ -17,6 +17,7 @@ using PortableServices;
 using Plugin.CurrentActivity;
 using Android.Support.Design.Widget;
 using Xamarin.Auth;
+using ValsaVik.Business.Library.Common;
 
 namespace TelraVia.Android.Views.Account
 {
@@ -41,6 +42,7 @@ namespace TelraVia.Android.Views.Account
         private global::Android.Widget.Spinner _citiesSpinner;
         private global::Android.Widget.Spinner _langSpinner;
         private List<BranchGroup> _citiesList;
+        private string _cityCode;
 
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
@@ -154,6 +156,7 @@ namespace TelraVia.Android.Views.Account
                     catch (Exception ex)
                     {
                         dialog?.Cancel();
+                        MessageHelper.Instance.ShowError(new FaultExceptionDetail { Message = ex.Message }, Activity);
                     }
                     
                 };
@@ -178,7 +181,7 @@ namespace TelraVia.Android.Views.Account
                             _discountCard.Text = keyValue.Value;
                             break;
                         case "City":
-                            SelectCity(keyValue.Value);
+                            SelectCity(_cityCode = keyValue.Value);
                             break;
                     }
 
@@ -220,6 +223,7 @@ namespace TelraVia.Android.Views.Account
                 System.Console.WriteLine(e);
                 
                 dialog?.Dismiss();
+                MessageHelper.Instance.ShowError(new FaultExceptionDetail { Message = e.Message }, Activity);
             }
 
 
@@ -256,6 +260,7 @@ namespace TelraVia.Android.Views.Account
                 System.Console.WriteLine(ex);
              
                 dialog?.Dismiss();
+                MessageHelper.Instance.ShowError(new FaultExceptionDetail { Message = ex.Message }, Activity);
             }
 
         }
@@ -275,8 +280,8 @@ namespace TelraVia.Android.Views.Account
 
         async void BindAddressData()
         {
-            //Check if fragment is running
-            if (Handle == IntPtr.Zero)
+            //Check if fragment is running; a resume keeps the cities already bound and the chosen one
+            if (Handle == IntPtr.Zero || _citiesSpinner.Adapter != null)
                 return;
 
             var cities = CloudDataHelper.Instance.GetItems<BranchGroup>();
@@ -290,6 +295,7 @@ namespace TelraVia.Android.Views.Account
 
             var citiesAdapter = new ArrayAdapter<string>(Context, Resource.Layout.spinner_item, _citiesList.Where(x => x.BranchSplit?.SplitBranchType == SplitBranchType.City).Select(x => SharedTranslationsHelper.GetSense(x.Names)).ToList());
             _citiesSpinner.Adapter = citiesAdapter;
+            SelectCity(_cityCode);
         }
 
         public override void OnResume()

@@ -14,6 +14,7 @@ using PortableServices;
 using ValsaVik.Business.Library.Integration.Jaldaria;
 using System.Threading.Tasks;
 using PortableServices.Helpers;
+using ValsaVik.Business.Library.Common;
 
 namespace TelraVia.Android.Views.Account
 {
@@ -120,9 +121,9 @@ namespace TelraVia.Android.Views.Account
 					if (combineUId != AccountStorage.Instance.Uid)
 					{
 						AccountStorage.Instance.SetProperty("Uid", combineUId);
-						AccountStorage.Instance.SetProperty("Phone", _editPhone.Text);
-						AccountStorage.Instance.SetProperty("DiscountCard", _editDiscountCard.Text);
 					}
+					AccountStorage.Instance.SetProperty("Phone", _editPhone.Text);
+					AccountStorage.Instance.SetProperty("DiscountCard", _editDiscountCard.Text);
 
 					MessageHelper.Instance.ShowToast(base.Activity, GetString(Resource.String.info_saved_server), ToastLength.Long);
 				}
@@ -130,10 +131,11 @@ namespace TelraVia.Android.Views.Account
 				_progressBar.Visibility = ViewStates.Gone;
 				_btnApply.Visibility = ViewStates.Visible;
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
 				_progressBar.Visibility = ViewStates.Gone;
 				_btnApply.Visibility = ViewStates.Visible;
+				MessageHelper.Instance.ShowError(new FaultExceptionDetail { Message = ex.Message }, Activity);
 			}
 		}
 

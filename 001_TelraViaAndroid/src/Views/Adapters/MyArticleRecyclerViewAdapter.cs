@@ -74,6 +74,10 @@ namespace TelraVia.Android.Views.Adapters
                 {
                     holderb.Price.Text = $"{article.Price:f0}";
                 }
+                else
+                {
+                    holderb.Price.Text = string.Empty;
+                }
                 if (holderb.Title != null)
                 {
                     holderb.Title.Text = SharedTranslationsHelper.GetSense(article.Names);

@@ -72,7 +72,7 @@ namespace TelraVia.Android.Views.Adapters
 
         private void OnClick(int position, bool selected)
         {
-            if (SelectedOptions == null) SelectedOptions = new List<BranchGroup>();
+            if (SelectedOptions == null) SelectedOptions = SharedBranchHelper.SelectedOptions = new List<BranchGroup>();
             if (_branchGroups == null || ItemCount < position) return;
             var branch = _branchGroups[position];
             if (branch == null) return;

@@ -51,6 +51,7 @@ namespace TelraVia.Android.Views.Adapters
             }
             if (viewHolder.Distance != null)
             {
+                viewHolder.Distance.Text = string.Empty;
                 if (item.Distance > 0)
                 {
                     viewHolder.Distance.Text = $"{item.Distance:f2}{CrossCurrentActivity.Current.Activity.GetString(Resource.String.hert)}";
@@ -59,7 +60,8 @@ namespace TelraVia.Android.Views.Adapters
             }
             if (viewHolder.Description != null)
             {
-                if (item.Distance > 0)
+                viewHolder.Description.Text = string.Empty;
+                if (item.Descriptions != null)
                 {
                     var description = SharedTranslationsHelper.GetSense(item.Descriptions);
                     if (!string.IsNullOrEmpty(description))

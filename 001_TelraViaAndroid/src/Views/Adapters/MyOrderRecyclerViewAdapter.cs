@@ -43,7 +43,7 @@ namespace TelraVia.Android.Views.Adapters
                         }
                         else
                         {
-                            od.Add(dish.ArticleDish.Id.Value, dish);
+                            od.Add(dish.ArticleDish.Id.Value, new JaldariaOrderDish { ArticleDish = dish.ArticleDish, Quantity = dish.Quantity, Toppings = dish.Toppings });
                         }
                     }
                 }

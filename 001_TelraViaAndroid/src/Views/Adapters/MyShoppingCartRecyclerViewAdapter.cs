@@ -173,15 +173,18 @@ namespace TelraVia.Android.Views.Adapters
             Lot cartlot = _lot?.Lots?.FirstOrDefault(x => x.Article.Id == article.Id);
             if (cartlot != null)
             { holderb.Quantity.Text = cartlot.Quantity.ToString(); }
+            else
+            { holderb.Quantity.Text = "0"; }
 
             holderb.ButtonMinus.Enabled = holderb.Quantity.Text != "0";
-            holderb.ButtonPlus.Click += (s, e) =>
+            // A recycled holder (one that shows a topping already) keeps the handlers wired at its first bind.
+            if (holderb.Topping == null) holderb.ButtonPlus.Click += (s, e) =>
             {
                 holderb.Quantity.Text = (int.Parse(holderb.Quantity.Text) + 1).ToString();
                 OnClick(holderb.AdapterPosition, true);
                 holderb.ButtonMinus.Enabled = holderb.Quantity.Text != "0";
             };
-            holderb.ButtonMinus.Click += (s, e) =>
+            if (holderb.Topping == null) holderb.ButtonMinus.Click += (s, e) =>
             {
                 holderb.Quantity.Text = (int.Parse(holderb.Quantity.Text) - 1).ToString();
                 OnClick(holderb.AdapterPosition, false);
