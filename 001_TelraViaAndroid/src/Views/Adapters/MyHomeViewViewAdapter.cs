@@ -111,6 +111,8 @@ namespace TelraVia.Android.Views.Adapters
             }
             catch (Exception ex)
             {
+                _activity?.RunOnUiThread(() => { if (_header != null) _header.ProgressBar.Visibility = global::Android.Views.ViewStates.Gone; });
+                Common.MessageHelper.Instance.ShowError(new ValsaVik.Business.Library.Common.FaultExceptionDetail { Message = ex.Message }, _activity);
             }
         }
 
