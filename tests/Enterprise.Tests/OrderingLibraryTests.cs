@@ -43,6 +43,11 @@ namespace Enterprise.Tests
             Assert.Equal("M1", order.MachineId);
             Assert.Equal(42, order.Number);
             Assert.Equal("Central", order.Store.Name);
+
+            var deviceFirst = new Model(typeof(Order)) { Mappings = new List<Mapping> { new Mapping("DeviceId", "Device") } };
+            domain = new Domain { Models = new List<Model> { deviceFirst, domain.Find(typeof(Store)) } };
+            order = domain.Create<Order>(deviceFirst, new Dictionary<string, object> { { "Device", "D1" }, { "StoreName", "Central" } });
+            Assert.Equal(("D1", "Central"), (order.DeviceId, order.Store.Name));
         }
 
         [Fact]

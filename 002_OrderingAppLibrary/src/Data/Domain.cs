@@ -72,6 +72,7 @@ namespace OrderingApp.Library.Data
                     }
                     else
                     {
+                        obj = obj ?? Activator.CreateInstance(parent.Type);
                         info.SetValue(obj, Create(model, keyValues), null);
                     }
                 }
