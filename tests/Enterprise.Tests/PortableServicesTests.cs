@@ -146,6 +146,11 @@ namespace Enterprise.Tests
             Assert.Equal(111.19, a.Distance.Value, 2);
             Assert.Equal(0, b.Distance);
             Assert.Equal(0, c.Distance);
+
+            var bar = NewGroup(SplitBranchType.Service, "bar", "10");
+            var kids = NewGroup(SplitBranchType.Service, "kids", "2");
+            Assert.Equal(new[] { kids, bar }, SharedBranchHelper.GetServices(new Branch { BranchGroups = new List<BranchGroup> { bar, north, kids } }));
+            Assert.Empty(SharedBranchHelper.GetServices(new Branch()));
         }
 
         [Fact]
@@ -158,6 +163,12 @@ namespace Enterprise.Tests
             Assert.Equal(new[] { first, second, bad }, SharedBranchGroupHelper.Sort(new List<BranchGroup> { bad, second, first }));
             Assert.Equal(999, bad.Index);
             Assert.Null(SharedBranchGroupHelper.Sort(null));
+            var unset = new BranchGroup();
+            Assert.Equal(new[] { unset, first }, SharedBranchGroupHelper.Sort(new List<BranchGroup> { first, unset }));
+
+            var tenth = new PostGroup { Settings = Settings("order", "10") };
+            var twice = new PostGroup { Settings = Settings("order", "2") };
+            Assert.Equal(new[] { twice, tenth }, new List<PostGroup> { tenth, twice }.SortByOrder());
         }
 
         [Fact]
@@ -167,10 +178,11 @@ namespace Enterprise.Tests
             var pizza = NewArticleGroup("pizza", "0", "2");
             var hot = NewArticleGroup("hot", "pizza", "2");
             var veggie = NewArticleGroup("veggie", "pizza", "1");
-            var groups = new List<ArticleGroup> { drinks, hot, pizza, veggie };
+            var cold = NewArticleGroup("cold", "pizza", "10");
+            var groups = new List<ArticleGroup> { drinks, hot, cold, pizza, veggie };
 
             Assert.Equal(new[] { pizza, drinks }, SharedArticleGroupHelper.GetTopLevelGroups(groups));
-            Assert.Equal(new[] { veggie, hot }, SharedArticleGroupHelper.GetSubGroups(pizza, groups));
+            Assert.Equal(new[] { veggie, hot, cold }, SharedArticleGroupHelper.GetSubGroups(pizza, groups));
             Assert.Empty(SharedArticleGroupHelper.GetSubGroups(drinks, groups));
             Assert.Null(SharedArticleGroupHelper.GetSubGroups(null, groups));
 
@@ -214,6 +226,17 @@ namespace Enterprise.Tests
             var other = NewArticle("4", 90, "category", "[{\"Key\":\"pasta\",\"Value\":\"0\"}]");
             var plain = NewArticle("5", 90);
             Assert.Equal(new[] { first, fresh, old, other }, SharedArticleHelper.SortArticles(new List<Article> { other, old, plain, fresh, first }, group));
+
+            // A lunch of this week left with the week an earlier call wrote, and one of the other week, both for today.
+            var week = System.Globalization.CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(DateTime.Now, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday) % 2;
+            var today = ((int)DateTime.Now.DayOfWeek).ToString();
+            var thisWeek = NewArticle("6", 50, "category", "[]", "week", week == 0 ? "2" : "-1", "week_bcp", week.ToString(), "day", today);
+            var otherWeek = NewArticle("7", 50, "category", "[]", "week", (1 - week).ToString(), "day", today);
+            SharedArticleHelper.SortArticles(new List<Article> { otherWeek, thisWeek }, group);
+            SharedArticleHelper.SortArticles(new List<Article> { otherWeek, thisWeek }, group);
+            Assert.Equal(week.ToString(), thisWeek.SettingValue("week"));
+            Assert.Equal("True", Assert.Single(thisWeek.Settings, x => x.Key == "CanOrderToday").Value);
+            Assert.Equal("False", Assert.Single(otherWeek.Settings, x => x.Key == "CanOrderToday").Value);
 
             var articles = new List<Article> { NewArticle("A-012", 1), NewArticle("12", 1), NewArticle("B5", 1) };
             var combo = NewArticle("9", 1, "related", "[\"5\",\"99\",\"012\"]");
@@ -449,6 +472,10 @@ namespace Enterprise.Tests
 
             var read = JsonConvert.DeserializeObject<Article>("{\"Code\":\"2\",\"CreatedOn\":{\"Date\":\"/Date(1000)/\",\"Offset\":0},\"Version\":[3,4],\"Price\":5}", settings);
             Assert.Equal(new DateTimeOffset(1970, 1, 1, 0, 0, 1, TimeSpan.Zero), read.CreatedOn);
+            var back = JsonConvert.DeserializeObject<Article>(json, settings).CreatedOn.Value;
+            Assert.Equal((article.CreatedOn.Value, TimeSpan.FromHours(2)), (back, back.Offset));
+            Assert.Equal(new DateTimeOffset(2017, 1, 1, 18, 0, 0, TimeSpan.Zero), JsonConvert.DeserializeObject<Article>("{\"CreatedOn\":\"2017-01-01T12:00:00-06:00\"}", settings).CreatedOn);
+            Assert.Equal(DateTimeOffset.FromUnixTimeMilliseconds(1501939820837), JsonConvert.DeserializeObject<Article>("{\"CreatedOn\":\"/Date(1501939820837)/\"}", settings).CreatedOn);
             Assert.Equal(new byte[] { 3, 4 }, read.Version);
             Assert.Equal(5, read.Price);
         }

@@ -23,26 +23,26 @@ namespace PortableServices.Converters
         {
             if (reader.TokenType != JsonToken.StartObject)
             {
-                // odd string format makes the reader unusable.
-                return null;
+                // A plain date, legacy or ISO, that the reader has already parsed; null stays null.
+                return JToken.Load(reader).ToObject<DateTimeOffset?>();
             }
             
             // the property name is followed by the date value
             reader.Read();
             // Date must be the first property, and the reader must already have parsed it into a
             // DateTime; the three reads below pass the Offset name, its value and the closing
-            // brace, so Offset is ignored.
+            // brace.
             reader.Read();
             DateTime dateTime = (DateTime)reader.Value;
             
             // skip ahead to closing brace token 
             reader.Read();
             reader.Read();
+            TimeSpan offset = TimeSpan.FromMinutes(Convert.ToDouble(reader.Value));
             reader.Read();
 
-            // The offset follows the DateTime's kind: zero for UTC, the local zone's offset
-            // otherwise.
-            return new DateTimeOffset(dateTime);
+            // Date holds the clock time at the written offset, as WriteJson counts it.
+            return new DateTimeOffset(dateTime.Ticks, offset);
         }
 
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)

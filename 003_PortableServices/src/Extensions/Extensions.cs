@@ -45,9 +45,9 @@ namespace PortableServices.Extensions
         public static IList<PostGroup> SortByOrder(this IList<PostGroup> list)
         {
             if (list == null) return null;
-            // Orders by the "order" value as a string, so "10" sorts before "2"; groups without
-            // that setting have a null key and come first.
-            return list.OrderBy(x => x.Settings?.FirstOrDefault(g => g.Key == "order")?.Value).ToList();
+            // Orders by the "order" value as a number, so "2" sorts before "10"; groups without
+            // that setting, or with a non-numeric one, count as 0.
+            return list.OrderBy(x => int.TryParse(x.Settings?.FirstOrDefault(g => g.Key == "order")?.Value, out int order) ? order : 0).ToList();
         }
 
         public static bool IsDelivery(this Article article)

@@ -41,7 +41,7 @@ namespace PortableServices.Helpers
 
                     list = groups != null ? groups
                         .Where(g => g.Settings?.FirstOrDefault(x => x.Key == "parent_id")?.Value == group.Code)
-                        .OrderBy(x => x.Settings?.FirstOrDefault(s => s.Key == "order")?.Value)
+                        .OrderBy(x => int.TryParse(x.Settings?.FirstOrDefault(s => s.Key == "order")?.Value, out int order) ? order : 0)
                         .ToList() : null;
                 }
             }

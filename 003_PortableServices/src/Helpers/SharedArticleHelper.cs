@@ -64,6 +64,11 @@ namespace PortableServices.Helpers
                         extendedKeys.Add(new KeyValue("week_bcp", KeyValue.Find(res1.Settings, "week").Value));
                         res1.Settings = extendedKeys.ToArray();
                     }
+                    else if (KeyValue.Find(res1.Settings, "week_bcp") != null)
+                    {
+                        // A later call starts again from the real week, not the one rewritten below.
+                        KeyValue.Find(res1.Settings, "week").Value = KeyValue.Find(res1.Settings, "week_bcp").Value;
+                    }
                     if (KeyValue.Find(res1.Settings, "week")?.Value != currentWeek.ToString())
                     {
                         continue;
@@ -111,14 +116,14 @@ namespace PortableServices.Helpers
                     if (selectOnlyWeek)
                     {
                         // Only the first sorted article whose day equals today gets CanOrderToday
-                        // "True"; every other article with a numeric day gets "False", appended as
-                        // a new entry on each call.
+                        // "True"; every other article with a numeric day gets "False", replacing the
+                        // entry an earlier call left.
                         var indexOfArticle = false;
                         foreach (var article in res)
                         {
-                            if (int.TryParse(KeyValue.Find(article.Settings, "day").Value, out int day))
+                            if (int.TryParse(KeyValue.Find(article.Settings, "day")?.Value, out int day))
                             {
-                                var extendedKeys = article.Settings.ToList();
+                                var extendedKeys = article.Settings.Where(x => x.Key != "CanOrderToday").ToList();
                                 extendedKeys.Add(new KeyValue("CanOrderToday", indexOfArticle ? false.ToString() : (day == DateTime.Now.DayOfWeek.GetHashCode()).ToString()));
                                 article.Settings = extendedKeys.ToArray();
                                 if (!indexOfArticle)

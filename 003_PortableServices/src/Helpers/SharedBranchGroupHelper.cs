@@ -12,7 +12,7 @@ namespace PortableServices.Helpers
 
             foreach (var item in list)
             {
-                var setting = item.Settings.FirstOrDefault(s => s.Key == "order");
+                var setting = item.Settings?.FirstOrDefault(s => s.Key == "order");
                 if (!string.IsNullOrWhiteSpace(setting?.Value))
                 {
                     var valid = int.TryParse(setting.Value, out int index);

@@ -79,9 +79,9 @@ namespace PortableServices.Helpers
                 return services;
             }
 
-            services = branch.BranchGroups.Where(x => x.BranchSplit != null && x.BranchSplit.SplitBranchType == SplitBranchType.Service).ToList();
+            services = branch.BranchGroups?.Where(x => x.BranchSplit != null && x.BranchSplit.SplitBranchType == SplitBranchType.Service).ToList() ?? services;
 
-            return services.OrderBy(x => x.Settings?.FirstOrDefault(g => g.Key == "order")?.Value).ToList();
+            return services.OrderBy(x => int.TryParse(x.Settings?.FirstOrDefault(g => g.Key == "order")?.Value, out int order) ? order : 0).ToList();
         }
 
         #region queries

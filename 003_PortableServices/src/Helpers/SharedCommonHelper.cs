@@ -73,7 +73,7 @@ namespace PortableServices.Helpers
 
             double dist = Math.Sin(rlat1) * Math.Sin(rlat2) + Math.Cos(rlat1) * Math.Cos(rlat2) * Math.Cos(rtheta);
 
-            dist = Math.Acos(dist);
+            dist = Math.Acos(Math.Min(1, dist));
             dist = dist * 180 / Math.PI;
             dist = dist * 60 * 1.1515;
 
