@@ -46,9 +46,8 @@ namespace OrderingApp.Library.Model
 				{
 					if (char.IsDigit(c))
 					{
-						int? nullable = num;
                         int num1 = Convert.ToInt32(c.ToString()) * (1 + (index % parity) * parity);
-						num = nullable.HasValue ? new int?(nullable.GetValueOrDefault() + num1) : new int?();
+						num += num1;
 					}
 					else
 					{
@@ -61,11 +60,8 @@ namespace OrderingApp.Library.Model
 
 				if (num.HasValue)
 				{
-					int? nullable = num;
-					int scale1 = scale;
-
-					num = nullable.HasValue ? new int?(nullable.GetValueOrDefault() % scale1) : new int?();
-					num = new int?(Math.Sign(num.Value) * scale - num.Value);
+					num %= scale;
+					num = Math.Sign(num.Value) * scale - num.Value;
 				}
 			}
 
