@@ -16,19 +16,19 @@ namespace OrderingApp.Library.Model
 
 		public bool Equals(OrderingApp.Library.Model.Base value)
 		{
-			bool flag = false;
+			bool equal = false;
 
 			if (value != null && this.GetType() == value.GetType())
 			{
-				flag = this.Id.Equals(value.Id);
+				equal = this.Id.Equals(value.Id);
 			}
 
-			return flag;
+			return equal;
 		}
 
 		public static int? BarcodeCheckDigit(string value, int length = 13, char leading = '0', int parity = 2, int scale = 10)
 		{
-			int? num = null;
+			int? checkDigit = null;
 
 			if (!string.IsNullOrWhiteSpace(value))
 			{
@@ -39,33 +39,33 @@ namespace OrderingApp.Library.Model
 					value = (new string(leading, length - value.Length)) + value;
 				}
 
-				num = 0;
+				checkDigit = 0;
 				int index = length % parity;
 
 				foreach (char c in value)
 				{
 					if (char.IsDigit(c))
 					{
-                        int num1 = Convert.ToInt32(c.ToString()) * (1 + (index % parity) * parity);
-						num += num1;
+                        int weightedDigit = Convert.ToInt32(c.ToString()) * (1 + (index % parity) * parity);
+						checkDigit += weightedDigit;
 					}
 					else
 					{
-						num = null;
+						checkDigit = null;
 						break;
 					}
 
 					++index;
 				}
 
-				if (num.HasValue)
+				if (checkDigit.HasValue)
 				{
-					num %= scale;
-					num = Math.Sign(num.Value) * scale - num.Value;
+					checkDigit %= scale;
+					checkDigit = Math.Sign(checkDigit.Value) * scale - checkDigit.Value;
 				}
 			}
 
-			return num;
+			return checkDigit;
 		}
 	}
 }
