@@ -32,7 +32,7 @@ namespace TelraVia.Android.Preferences
             if (SupportActionBar != null)
                 SupportActionBar.Title = GetString(Resource.String.menu_settings_title);
 
-            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.preferencesContent, new Prefs1Fragment()).Commit();
+            SupportFragmentManager.BeginTransaction().Replace(Resource.Id.preferencesContent, new PreferencesFragment()).Commit();
 
         }
     }

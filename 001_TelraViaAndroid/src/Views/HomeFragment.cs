@@ -1,5 +1,5 @@
 /*
- * The home feed: the slider and caption of the first menu group over that group's articles (MyHomeViewViewAdapter
+ * The home feed: the slider and caption of the first menu group over that group's articles (MyHomeViewAdapter
  * loads them once MainActivity has picked the group).
  */
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ namespace TelraVia.Android.Views
 {
     public class HomeFragment : global::Android.Support.V4.App.Fragment
     {
-        private MyHomeViewViewAdapter adapter;
+        private MyHomeViewAdapter adapter;
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
@@ -21,7 +21,7 @@ namespace TelraVia.Android.Views
 
             RecyclerView recyclerView = view.FindViewById<RecyclerView>(Resource.Id.list);
             recyclerView.SetLayoutManager(new LinearLayoutManager(Activity));
-            adapter = new MyHomeViewViewAdapter(Activity, new List<Article>(), true, false);
+            adapter = new MyHomeViewAdapter(Activity, new List<Article>(), true, false);
             recyclerView.SetAdapter(adapter);
 
             return view;

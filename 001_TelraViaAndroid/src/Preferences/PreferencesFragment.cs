@@ -11,7 +11,7 @@ using TelraVia.Android.Helpers;
 
 namespace TelraVia.Android.Preferences
 {
-    public class Prefs1Fragment : PreferenceFragmentCompat
+    public class PreferencesFragment : PreferenceFragmentCompat
     {
         private static readonly List<string> Languages = new List<string> { "en", "ru", "ro" };
 

@@ -9,13 +9,13 @@ namespace TelraVia.Android.Views.ViewHolders
     /// <summary>
     /// The home feed's header: the picture slider, the caption of the shown group and a progress bar while articles load.
     /// </summary>
-    public class HomeVIewHeaderViewHolder : RecyclerView.ViewHolder
+    public class HomeViewHeaderViewHolder : RecyclerView.ViewHolder
     {
         public ViewPager ViewPager { get; }
         public TextView Caption { get; }
         public ProgressBar ProgressBar { get; }
 
-        public HomeVIewHeaderViewHolder(View itemView, Action<int> listener) : base(itemView)
+        public HomeViewHeaderViewHolder(View itemView, Action<int> listener) : base(itemView)
         {
             ViewPager = itemView.FindViewById<ViewPager>(Resource.Id.view_pager);
             Caption = itemView.FindViewById<TextView>(Resource.Id.caption);

@@ -12,17 +12,17 @@ namespace TelraVia.Android.Views.Adapters
     using ViewHolders;
     using Application = global::Android.App.Application;
 
-    internal class MyHomeViewViewAdapter : HfRecyclerView<Article>
+    internal class MyHomeViewAdapter : HfRecyclerView<Article>
     {
         private readonly global::Android.Support.V4.App.FragmentActivity _activity;
         private global::Android.Content.Context _context;
-        private HomeVIewHeaderViewHolder _header;
+        private HomeViewHeaderViewHolder _header;
 
         private ArticleGroup _group;
         private IList<Article> _articles;
         private IList<Post> _posts;
         private IList<Article> products;
-        public MyHomeViewViewAdapter(global::Android.Support.V4.App.FragmentActivity activity, List<Article> articles, bool header, bool footer) : base(articles, header, footer)
+        public MyHomeViewAdapter(global::Android.Support.V4.App.FragmentActivity activity, List<Article> articles, bool header, bool footer) : base(articles, header, footer)
         {
             _activity = activity;
 
@@ -158,9 +158,9 @@ namespace TelraVia.Android.Views.Adapters
 
         public override void OnBindViewHolder(global::Android.Support.V7.Widget.RecyclerView.ViewHolder _holder, int position)
         {
-            if (_holder is HomeVIewHeaderViewHolder)
+            if (_holder is HomeViewHeaderViewHolder)
             {
-                _header = (HomeVIewHeaderViewHolder)_holder;
+                _header = (HomeViewHeaderViewHolder)_holder;
                 BindHeader(_posts);
                 return;
             }
@@ -193,7 +193,7 @@ namespace TelraVia.Android.Views.Adapters
 
         protected override global::Android.Support.V7.Widget.RecyclerView.ViewHolder GetHeaderView(global::Android.Views.LayoutInflater inflater, global::Android.Views.ViewGroup parent)
         {
-            return new HomeVIewHeaderViewHolder(global::Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.fragment_home_header, parent, false), null);
+            return new HomeViewHeaderViewHolder(global::Android.Views.LayoutInflater.From(parent.Context).Inflate(Resource.Layout.fragment_home_header, parent, false), null);
         }
 
         protected override global::Android.Support.V7.Widget.RecyclerView.ViewHolder GetFooterView(global::Android.Views.LayoutInflater inflater, global::Android.Views.ViewGroup parent)
