@@ -108,7 +108,7 @@ namespace OrderingApp.Library.Data
 
                 if (string.IsNullOrEmpty(Ignore) == false)
                 {
-                    string[] typeNames = Ignore.Split(new char[] { ',' });
+                    string[] typeNames = Ignore.Split(new char[] { Constant.COMMA });
 
                     foreach (string typeName in typeNames)
                     {

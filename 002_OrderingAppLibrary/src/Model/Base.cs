@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using OrderingApp.Library.Common;
 
 namespace OrderingApp.Library.Model
 {
@@ -26,7 +27,7 @@ namespace OrderingApp.Library.Model
 			return equal;
 		}
 
-		public static int? BarcodeCheckDigit(string value, int length = 13, char leading = '0', int parity = 2, int scale = 10)
+		public static int? BarcodeCheckDigit(string value, int length = 13, char leading = Constant.BARCODE_LEADING, int parity = 2, int scale = 10)
 		{
 			int? checkDigit = null;
 
