@@ -29,7 +29,7 @@ namespace TelraVia.Android.Common
         /// <summary>
         /// The screen width in pixels.
         /// </summary>
-        public static int DislpayWidth => Application.Context.Resources.DisplayMetrics.WidthPixels;
+        public static int DisplayWidth => Application.Context.Resources.DisplayMetrics.WidthPixels;
 
         /// <summary>
         /// Offline, the picture comes from the cache only.

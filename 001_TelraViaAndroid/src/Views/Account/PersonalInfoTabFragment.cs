@@ -20,8 +20,8 @@ namespace TelraVia.Android.Views.Account
 {
 	public class PersonalInfoTabFragment : Fragment
 	{
-	    [BindView(Resource.Id.txtView_username)] private TextView _texViewUsername;
-        [BindView(Resource.Id.txtView_email)] private TextView _texViewEmail;
+	    [BindView(Resource.Id.txtView_username)] private TextView _textViewUsername;
+        [BindView(Resource.Id.txtView_email)] private TextView _textViewEmail;
 	    [BindView(Resource.Id.layoutHolder)] private LinearLayout _holderLayout;
 		[BindView(Resource.Id.imgView_profile)] private ImageView _profileImage;
         [BindView(Resource.Id.edit_phone)] private EditText _editPhone;
@@ -66,8 +66,8 @@ namespace TelraVia.Android.Views.Account
 
             if (!string.IsNullOrWhiteSpace(AccountStorage.Instance.FullName))
             {
-                _texViewUsername.Text = AccountStorage.Instance.FullName;
-                _texViewEmail.Text = AccountStorage.Instance.GetProperty("Email");
+                _textViewUsername.Text = AccountStorage.Instance.FullName;
+                _textViewEmail.Text = AccountStorage.Instance.GetProperty("Email");
                 if (!string.IsNullOrWhiteSpace(AccountStorage.Instance.SocialPicture))
                 {
                     Picasso.With(_profileImage.Context).Load(AccountStorage.Instance.SocialPicture)

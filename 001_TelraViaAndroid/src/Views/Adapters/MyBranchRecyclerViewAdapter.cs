@@ -83,7 +83,7 @@ namespace TelraVia.Android.Views.Adapters
                         imageView.SetScaleType(ImageView.ScaleType.CenterInside);
                         var par = new LinearLayout.LayoutParams(48, 48);
 
-                        if (CommonHelper.DislpayWidth < 640)
+                        if (CommonHelper.DisplayWidth < 640)
                         {
                             par = new LinearLayout.LayoutParams(32, 32);
                         }

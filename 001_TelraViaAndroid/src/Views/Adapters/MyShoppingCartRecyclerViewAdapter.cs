@@ -133,7 +133,7 @@ namespace TelraVia.Android.Views.Adapters
             base.Dispose(disposing);
         }
 
-        void OnCUstomClickItem(Lot lot)
+        void OnCustomClickItem(Lot lot)
         {
             if (lot != null)
             {
