@@ -108,7 +108,7 @@ namespace TelraVia.Android.Views.Adapters
                     if (item.Filestream?.Url != null)
                         CommonHelper.LoadImage(viewHolder.CardImage, SharedCommonHelper.GetImageUrl(item.Filestream));
                     else
-                        viewHolder.CardImage.SetImageDrawable((Drawable)null);
+                        viewHolder.CardImage.SetImageDrawable(null);
                 }
                 catch (Java.Net.MalformedURLException)
                 {

@@ -158,15 +158,15 @@ namespace TelraVia.Android.Views.Adapters
 
         public override void OnBindViewHolder(global::Android.Support.V7.Widget.RecyclerView.ViewHolder _holder, int position)
         {
-            if (_holder is HomeViewHeaderViewHolder)
+            if (_holder is HomeViewHeaderViewHolder header)
             {
-                _header = (HomeViewHeaderViewHolder)_holder;
+                _header = header;
                 BindHeader(_posts);
                 return;
             }
 
-            if (!(_holder is ArticleViewHolder)) return;
-            MyArticleRecyclerViewAdapter.BindArticle(GetItem(position), (ArticleViewHolder)_holder);
+            if (!(_holder is ArticleViewHolder viewHolder)) return;
+            MyArticleRecyclerViewAdapter.BindArticle(GetItem(position), viewHolder);
 
         }
 

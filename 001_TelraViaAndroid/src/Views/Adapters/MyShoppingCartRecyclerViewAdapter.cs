@@ -56,9 +56,8 @@ namespace TelraVia.Android.Views.Adapters
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder _holder, int position)
         {
-            if (_holder is ShoppingCartArticleViewHolder)
+            if (_holder is ShoppingCartArticleViewHolder holder)
             {
-                ShoppingCartArticleViewHolder holder = (ShoppingCartArticleViewHolder)_holder;
                 holder.BindData(GetItem(holder.AdapterPosition));
                 holder.ButtonMinus.Visibility = holder.ButtonPlus.Visibility = ReadOnly ? ViewStates.Gone : ViewStates.Visible;
             }
