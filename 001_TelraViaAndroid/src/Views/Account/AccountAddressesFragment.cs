@@ -151,7 +151,7 @@ namespace TelraVia.Android.Views.Account
 
         public override void OnActivityResult(int requestCode, int resultCode, Intent data)
         {
-            if (requestCode == 100 && resultCode == -1)
+            if (requestCode == 100 && resultCode == (int)Result.Ok)
             { // RESULT_OK = -1
                 ThreadPool.QueueUserWorkItem((o) => GetAddresses());
             }
