@@ -30,7 +30,7 @@ namespace TelraVia.Android.Views.Adapters
             _articles = entities;
         }
 
-        public static void BindArticle(Article article, ArticleViewHolder holderb)
+        public static void BindArticle(Article article, ArticleViewHolder holder)
         {
             try
             {
@@ -50,55 +50,55 @@ namespace TelraVia.Android.Views.Adapters
                     if (res != 0)
                     {
                         Picasso
-                        .With(holderb.NewImage.Context)
+                        .With(holder.NewImage.Context)
                         .Load(res)
                         .NetworkPolicy(CommonHelper.IsNetworkExists ? NetworkPolicy.NoCache : NetworkPolicy.Offline)
                         .Fit()
-                        .Into(holderb.NewImage);
+                        .Into(holder.NewImage);
                     }
 
-                    holderb.NewImage.Visibility = ViewStates.Visible;
+                    holder.NewImage.Visibility = ViewStates.Visible;
                 }
                 else
                 {
-                    holderb.NewImage.Visibility = ViewStates.Gone;
+                    holder.NewImage.Visibility = ViewStates.Gone;
                 }
 
 
-                holderb.Description.Text = Html.FromHtml(SharedTranslationsHelper.GetSense(article.Descriptions)).ToString();
+                holder.Description.Text = Html.FromHtml(SharedTranslationsHelper.GetSense(article.Descriptions)).ToString();
 
-                var xz = KeyValue.Find(article.Settings, "date");
-                holderb.SetOverlayText(xz?.Value);
+                var date = KeyValue.Find(article.Settings, "date");
+                holder.SetOverlayText(date?.Value);
 
                 if (article.Price != null)
                 {
-                    holderb.Price.Text = $"{article.Price:f0}";
+                    holder.Price.Text = $"{article.Price:f0}";
                 }
                 else
                 {
-                    holderb.Price.Text = string.Empty;
+                    holder.Price.Text = string.Empty;
                 }
-                if (holderb.Title != null)
+                if (holder.Title != null)
                 {
-                    holderb.Title.Text = SharedTranslationsHelper.GetSense(article.Names);
+                    holder.Title.Text = SharedTranslationsHelper.GetSense(article.Names);
                 }
                 if (CrossCurrentActivity.Current.Activity != null)
                 {
-                    holderb.ButtonOrder.Text = article.IsDelivery()
+                    holder.ButtonOrder.Text = article.IsDelivery()
                         ? CrossCurrentActivity.Current.Activity.GetString(Resource.String.AUCTION_ORDER)
                         : CrossCurrentActivity.Current.Activity.GetString(Resource.String.visit);
                 }
-                holderb.ButtonOrder.Enabled = true;
+                holder.ButtonOrder.Enabled = true;
                 if (article.SettingValue("CanOrderToday") == "False")
                 {
-                    holderb.ButtonOrder.Enabled = false;
+                    holder.ButtonOrder.Enabled = false;
                 }
                 try
                 {
-                    if (holderb.CardImage != null)
+                    if (holder.CardImage != null)
                     {
                         if (article.Filestream?.Url != null)
-                            CommonHelper.LoadImage(holderb.CardImage, SharedCommonHelper.GetImageUrl(article.Filestream));
+                            CommonHelper.LoadImage(holder.CardImage, SharedCommonHelper.GetImageUrl(article.Filestream));
                     }
                 }
                 catch (Java.Net.MalformedURLException)
@@ -113,11 +113,11 @@ namespace TelraVia.Android.Views.Adapters
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            if (!(holder is ArticleViewHolder viewHolderb)) return;
+            if (!(holder is ArticleViewHolder viewHolder)) return;
 
-            var item = _articles[viewHolderb.AdapterPosition];
+            var item = _articles[viewHolder.AdapterPosition];
             if (item == null) return;
-            BindArticle(item, viewHolderb);
+            BindArticle(item, viewHolder);
         }
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)

@@ -156,16 +156,16 @@ namespace TelraVia.Android.Views.Adapters
             });
         }
 
-        public override void OnBindViewHolder(global::Android.Support.V7.Widget.RecyclerView.ViewHolder _holder, int position)
+        public override void OnBindViewHolder(global::Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
-            if (_holder is HomeViewHeaderViewHolder header)
+            if (holder is HomeViewHeaderViewHolder header)
             {
                 _header = header;
                 BindHeader(_posts);
                 return;
             }
 
-            if (!(_holder is ArticleViewHolder viewHolder)) return;
+            if (!(holder is ArticleViewHolder viewHolder)) return;
             MyArticleRecyclerViewAdapter.BindArticle(GetItem(position), viewHolder);
 
         }

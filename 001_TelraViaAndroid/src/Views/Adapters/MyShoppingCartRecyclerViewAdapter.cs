@@ -54,16 +54,16 @@ namespace TelraVia.Android.Views.Adapters
 
         #endregion Events
 
-        public override void OnBindViewHolder(RecyclerView.ViewHolder _holder, int position)
+        public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            if (_holder is ShoppingCartArticleViewHolder holder)
+            if (holder is ShoppingCartArticleViewHolder viewHolder)
             {
-                holder.BindData(GetItem(holder.AdapterPosition));
-                holder.ButtonMinus.Visibility = holder.ButtonPlus.Visibility = ReadOnly ? ViewStates.Gone : ViewStates.Visible;
+                viewHolder.BindData(GetItem(viewHolder.AdapterPosition));
+                viewHolder.ButtonMinus.Visibility = viewHolder.ButtonPlus.Visibility = ReadOnly ? ViewStates.Gone : ViewStates.Visible;
             }
-            else if (_holder is ShoppingCartTotalViewHolder)
+            else if (holder is ShoppingCartTotalViewHolder)
             {
-                totals = _holder as ShoppingCartTotalViewHolder;
+                totals = holder as ShoppingCartTotalViewHolder;
                 if (totals == null) return;
 
                 BindTotals();
@@ -163,41 +163,41 @@ namespace TelraVia.Android.Views.Adapters
 
         public override void OnBindViewHolder(global::Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
         {
-            ToppingViewHolder holderb = (ToppingViewHolder)holder;
-            if (holderb == null) return;
+            ToppingViewHolder viewHolder = (ToppingViewHolder)holder;
+            if (viewHolder == null) return;
 
-            Article article = _articles[holderb.AdapterPosition];
+            Article article = _articles[viewHolder.AdapterPosition];
             if (article == null) return;
             
             Lot cartlot = _lot?.Lots?.FirstOrDefault(x => x.Article.Id == article.Id);
             if (cartlot != null)
-            { holderb.Quantity.Text = cartlot.Quantity.ToString(); }
+            { viewHolder.Quantity.Text = cartlot.Quantity.ToString(); }
             else
-            { holderb.Quantity.Text = "0"; }
+            { viewHolder.Quantity.Text = "0"; }
 
-            holderb.ButtonMinus.Enabled = holderb.Quantity.Text != "0";
+            viewHolder.ButtonMinus.Enabled = viewHolder.Quantity.Text != "0";
             // A recycled holder (one that shows a topping already) keeps the handlers wired at its first bind.
-            if (holderb.Topping == null) holderb.ButtonPlus.Click += (s, e) =>
+            if (viewHolder.Topping == null) viewHolder.ButtonPlus.Click += (s, e) =>
             {
-                holderb.Quantity.Text = (int.Parse(holderb.Quantity.Text) + 1).ToString();
-                OnClick(holderb.AdapterPosition, true);
-                holderb.ButtonMinus.Enabled = holderb.Quantity.Text != "0";
+                viewHolder.Quantity.Text = (int.Parse(viewHolder.Quantity.Text) + 1).ToString();
+                OnClick(viewHolder.AdapterPosition, true);
+                viewHolder.ButtonMinus.Enabled = viewHolder.Quantity.Text != "0";
             };
-            if (holderb.Topping == null) holderb.ButtonMinus.Click += (s, e) =>
+            if (viewHolder.Topping == null) viewHolder.ButtonMinus.Click += (s, e) =>
             {
-                holderb.Quantity.Text = (int.Parse(holderb.Quantity.Text) - 1).ToString();
-                OnClick(holderb.AdapterPosition, false);
-                holderb.ButtonMinus.Enabled = holderb.Quantity.Text != "0";
+                viewHolder.Quantity.Text = (int.Parse(viewHolder.Quantity.Text) - 1).ToString();
+                OnClick(viewHolder.AdapterPosition, false);
+                viewHolder.ButtonMinus.Enabled = viewHolder.Quantity.Text != "0";
             };
 
-            holderb.Topping = article;
-            holderb.Price.Text = $"{article.Price:f0}";
+            viewHolder.Topping = article;
+            viewHolder.Price.Text = $"{article.Price:f0}";
 
-            if (holderb.Title != null)
+            if (viewHolder.Title != null)
             {
                 try
                 {
-                    holderb.Title.Text = article.Names.GetSense();
+                    viewHolder.Title.Text = article.Names.GetSense();
                 }
                 catch (Exception ex) { }
             }
