@@ -45,7 +45,7 @@ namespace Enterprise.Tests
 
         private static Task<T> Call<T>(string operation, object body)
         {
-            return CloudDataHelper.Instance.ServicesCAuthall<T>(CloudDataHelper.JaldariaEndpoint + "/" + operation, body);
+            return CloudDataHelper.Instance.PostAsync<T>(CloudDataHelper.JaldariaEndpoint + "/" + operation, body);
         }
 
         private static Task<JaldariaUser> SignUp(string email)

@@ -89,7 +89,7 @@ namespace TelraVia.Android.Activities
             var dialog = ProgressDialog.Show(this, null, GetString(Resource.String.title_please_wait), true);
             try
             {
-                var result = await CloudDataHelper.Instance.ServicesCAuthall<JaldariaUserAddress>(CloudDataHelper.JaldariaEndpoint + "/UserAddressSave", new { address });
+                var result = await CloudDataHelper.Instance.PostAsync<JaldariaUserAddress>(CloudDataHelper.JaldariaEndpoint + "/UserAddressSave", new { address });
                 dialog.Dismiss();
 
                 if (result != null)

@@ -85,7 +85,7 @@ namespace TelraVia.Android.Activities
         {
             try
             {
-                var addresses = await CloudDataHelper.Instance.ServicesCAuthall<List<JaldariaUserAddress>>(
+                var addresses = await CloudDataHelper.Instance.PostAsync<List<JaldariaUserAddress>>(
                         CloudDataHelper.JaldariaEndpoint + "/UserAddressSearch", new { address = new JaldariaUserAddress() });
 
                 RunOnUiThread(() =>
@@ -133,7 +133,7 @@ namespace TelraVia.Android.Activities
 
                 var order = CartHelper.Instance.GetCart().ToJaldariaOrder().BindDeliveryInfo(CartHelper.Instance.DeliveryInfo);
 
-                var result = await CloudDataHelper.Instance.ServicesCAuthall<JaldariaOrder>(CloudDataHelper.JaldariaEndpoint + "/OrderCreate",
+                var result = await CloudDataHelper.Instance.PostAsync<JaldariaOrder>(CloudDataHelper.JaldariaEndpoint + "/OrderCreate",
                                                                                               new JaldariaCommonRestModel<JaldariaOrder>(order));
 
                 CartHelper.Instance.SentOrder = result;

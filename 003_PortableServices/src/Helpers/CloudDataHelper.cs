@@ -2,7 +2,7 @@
  * Talks to the mobile API and keeps the last copy of each catalogue list in the app's SQLite file, one CloudEntity
  * row per type (key the type name, value the list as JSON), so screens can show it before the network answers.
  * SyncItems fetches a list, stores it and hands it to the caller; without a network it returns the stored copy.
- * ServicesCAuthall posts a body as JSON and reads the answer, sending Reference (the signed-in user's id) with it.
+ * PostAsync posts a body as JSON and reads the answer, sending Reference (the signed-in user's id) with it.
  */
 using System;
 using System.Collections.Generic;
@@ -95,7 +95,7 @@ namespace PortableServices.Helpers
             return JsonConvert.SerializeObject(old, JsonSettings) != JsonConvert.SerializeObject(@new, JsonSettings);
         }
 
-        public async Task<T> ServicesCAuthall<T>(string url, object body)
+        public async Task<T> PostAsync<T>(string url, object body)
         {
             var request = new HttpRequestMessage(HttpMethod.Post, url)
             {

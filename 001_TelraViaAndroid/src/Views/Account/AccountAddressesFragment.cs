@@ -62,7 +62,7 @@ namespace TelraVia.Android.Views.Account
                     }
                 });
 
-                var jaldariaUserAddress = await CloudDataHelper.Instance.ServicesCAuthall<System.Collections.ObjectModel.Collection<JaldariaUserAddress>>(
+                var jaldariaUserAddress = await CloudDataHelper.Instance.PostAsync<System.Collections.ObjectModel.Collection<JaldariaUserAddress>>(
                         CloudDataHelper.JaldariaEndpoint + "/UserAddressSearch", new { address = new JaldariaUserAddress() });
 
                 if (jaldariaUserAddress != null)
@@ -132,7 +132,7 @@ namespace TelraVia.Android.Views.Account
         {
             try
             {
-                bool result = await CloudDataHelper.Instance.ServicesCAuthall<bool>(
+                bool result = await CloudDataHelper.Instance.PostAsync<bool>(
                      CloudDataHelper.JaldariaEndpoint + "/UserAddressDelete"
                      , new { address });
                 dialog.Cancel();

@@ -47,7 +47,7 @@ namespace TelraVia.Android.Views.Account
         {
             try
             {
-                var jaldariaOrders = await CloudDataHelper.Instance.ServicesCAuthall<JaldariaOrders>($"{CloudDataHelper.JaldariaEndpoint}/OrderSearch",
+                var jaldariaOrders = await CloudDataHelper.Instance.PostAsync<JaldariaOrders>($"{CloudDataHelper.JaldariaEndpoint}/OrderSearch",
                                                                                                         new JaldariaCommonRestModel<JaldariaOrders>(new JaldariaOrders { Limit = 10 }));
 
                 Activity?.RunOnUiThread(() =>

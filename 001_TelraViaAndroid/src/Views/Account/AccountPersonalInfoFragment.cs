@@ -201,7 +201,7 @@ namespace TelraVia.Android.Views.Account
         {
             try
             {
-                var result = await CloudDataHelper.Instance.ServicesCAuthall<JaldariaUser>($"{CloudDataHelper.JaldariaEndpoint}/UserCreate",
+                var result = await CloudDataHelper.Instance.PostAsync<JaldariaUser>($"{CloudDataHelper.JaldariaEndpoint}/UserCreate",
                                         new JaldariaCommonRestModel<JaldariaUser>(jaldariaUserToSave));
 
                 dialog?.Dismiss();
@@ -233,7 +233,7 @@ namespace TelraVia.Android.Views.Account
         {
             try
             {
-                var result = await CloudDataHelper.Instance.ServicesCAuthall<JaldariaUser>($"{CloudDataHelper.JaldariaEndpoint}/UserUpdate",
+                var result = await CloudDataHelper.Instance.PostAsync<JaldariaUser>($"{CloudDataHelper.JaldariaEndpoint}/UserUpdate",
                                             new JaldariaCommonRestModel<JaldariaUser>(jaldariaUserToSave));
 
                 dialog?.Dismiss();
@@ -272,7 +272,7 @@ namespace TelraVia.Android.Views.Account
 
             CloudDataHelper.Reference = jaldariaUser.Id;
 
-            jaldariaUser = await CloudDataHelper.Instance.ServicesCAuthall<JaldariaUser>($"{CloudDataHelper.JaldariaEndpoint}/UserRead",
+            jaldariaUser = await CloudDataHelper.Instance.PostAsync<JaldariaUser>($"{CloudDataHelper.JaldariaEndpoint}/UserRead",
                                                                     new JaldariaCommonRestModel<JaldariaUser>(new JaldariaUser { Id = jaldariaUser.Id }));
 
            AccountStorage.Instance.SaveUser(jaldariaUser);

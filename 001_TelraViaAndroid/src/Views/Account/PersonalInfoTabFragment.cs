@@ -142,7 +142,7 @@ namespace TelraVia.Android.Views.Account
 		private async Task<string> DoCardCombine(JaldariaCombineCards jaldariaCardsCombine)
 		{
 			var cardCombineResult = await CloudDataHelper.Instance
-				.ServicesCAuthall<JaldariaCombineCards>(CloudDataHelper.JaldariaEndpoint + "/CombineCards", new { jaldariaCardsCombine });
+				.PostAsync<JaldariaCombineCards>(CloudDataHelper.JaldariaEndpoint + "/CombineCards", new { jaldariaCardsCombine });
 			return cardCombineResult?.CombinedUid ?? default(string);
 		}
 
