@@ -48,33 +48,33 @@ namespace PortableServices.Helpers
                     .GetWeekOfYear(DateTime.Now, CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday) % 2;
                 var selectOnlyWeek = false;
                 string tempWeek = null;
-                foreach (var res1 in res)
+                foreach (var article in res)
                 {
-                    if (res1.Settings == null)
+                    if (article.Settings == null)
                     {
-                        res1.Settings = new List<KeyValue>().ToArray();
+                        article.Settings = new List<KeyValue>().ToArray();
                     }
                     // The original non-empty week is copied to week_bcp only once, so it survives
                     // the rewrite of "week" below and on later calls.
-                    if (KeyValue.Find(res1.Settings, "week_bcp") == null
-                        && KeyValue.Find(res1.Settings, "week") != null &&
-                        !string.IsNullOrEmpty(KeyValue.Find(res1.Settings, "week").Value))
+                    if (KeyValue.Find(article.Settings, "week_bcp") == null
+                        && KeyValue.Find(article.Settings, "week") != null &&
+                        !string.IsNullOrEmpty(KeyValue.Find(article.Settings, "week").Value))
                     {
-                        var extendedKeys = res1.Settings.ToList();
-                        extendedKeys.Add(new KeyValue("week_bcp", KeyValue.Find(res1.Settings, "week").Value));
-                        res1.Settings = extendedKeys.ToArray();
+                        var extendedKeys = article.Settings.ToList();
+                        extendedKeys.Add(new KeyValue("week_bcp", KeyValue.Find(article.Settings, "week").Value));
+                        article.Settings = extendedKeys.ToArray();
                     }
-                    else if (KeyValue.Find(res1.Settings, "week_bcp") != null)
+                    else if (KeyValue.Find(article.Settings, "week_bcp") != null)
                     {
                         // A later call starts again from the real week, not the one rewritten below.
-                        KeyValue.Find(res1.Settings, "week").Value = KeyValue.Find(res1.Settings, "week_bcp").Value;
+                        KeyValue.Find(article.Settings, "week").Value = KeyValue.Find(article.Settings, "week_bcp").Value;
                     }
-                    if (KeyValue.Find(res1.Settings, "week")?.Value != currentWeek.ToString())
+                    if (KeyValue.Find(article.Settings, "week")?.Value != currentWeek.ToString())
                     {
                         continue;
                     }
-                    var dayOfWeek = KeyValue.Find(res1.Settings, "day");
-                    var week = KeyValue.Find(res1.Settings, "week");
+                    var dayOfWeek = KeyValue.Find(article.Settings, "day");
+                    var week = KeyValue.Find(article.Settings, "week");
                     if(int.TryParse(dayOfWeek?.Value, out int day))
                     {
                         // Today's number counts Sunday as 0. A current-week article whose day has
@@ -83,7 +83,7 @@ namespace PortableServices.Helpers
                         // today Wednesday (3), an article with day "1" gets week "-1".
                         if (day < DateTime.Now.DayOfWeek.GetHashCode())
                         {
-                            res1.Settings[res1.Settings.ToList().IndexOf(week)].Value = currentWeek == 0 ? "2" : "-1";
+                            article.Settings[article.Settings.ToList().IndexOf(week)].Value = currentWeek == 0 ? "2" : "-1";
                         }
                     }
                 }
@@ -118,17 +118,17 @@ namespace PortableServices.Helpers
                         // Only the first sorted article whose day equals today gets CanOrderToday
                         // "True"; every other article with a numeric day gets "False", replacing the
                         // entry an earlier call left.
-                        var indexOfArticle = false;
+                        var todayMarked = false;
                         foreach (var article in res)
                         {
                             if (int.TryParse(KeyValue.Find(article.Settings, "day")?.Value, out int day))
                             {
                                 var extendedKeys = article.Settings.Where(x => x.Key != "CanOrderToday").ToList();
-                                extendedKeys.Add(new KeyValue("CanOrderToday", indexOfArticle ? false.ToString() : (day == DateTime.Now.DayOfWeek.GetHashCode()).ToString()));
+                                extendedKeys.Add(new KeyValue("CanOrderToday", todayMarked ? false.ToString() : (day == DateTime.Now.DayOfWeek.GetHashCode()).ToString()));
                                 article.Settings = extendedKeys.ToArray();
-                                if (!indexOfArticle)
+                                if (!todayMarked)
                                 {
-                                    indexOfArticle = day == DateTime.Now.DayOfWeek.GetHashCode();
+                                    todayMarked = day == DateTime.Now.DayOfWeek.GetHashCode();
                                 }
                             }
                         }

@@ -122,10 +122,10 @@ namespace PortableServices.Helpers
         {
             DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(T));
 
-            using (var stream1 = new MemoryStream())
+            using (var stream = new MemoryStream())
             {
-                ser.WriteObject(stream1, entity);
-                return Encoding.UTF8.GetString(stream1.ToArray(), 0, stream1.ToArray().Length);
+                ser.WriteObject(stream, entity);
+                return Encoding.UTF8.GetString(stream.ToArray(), 0, stream.ToArray().Length);
 
             }
         }
