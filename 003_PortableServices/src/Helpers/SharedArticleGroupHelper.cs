@@ -14,7 +14,7 @@ namespace PortableServices.Helpers
         public static List<ArticleGroup> GetTopLevelGroups(List<ArticleGroup> groups)
         {
             // Get the top-level groups
-            var list = groups.Where(g => g.Settings?.FirstOrDefault(x => x.Key == "parent_id")?.Value == "0")
+            return groups.Where(g => g.Settings?.FirstOrDefault(x => x.Key == "parent_id")?.Value == "0")
                 .OrderBy(x => {
                     var orderValue = x.Settings?.FirstOrDefault(g => g.Key == "order")?.Value;
                     if (!string.IsNullOrEmpty(orderValue))
@@ -23,8 +23,6 @@ namespace PortableServices.Helpers
                     }
                     return 0;  // Default value if Settings or Value is null/empty
                 }).ToList();
-
-            return list;
         }
 
         public static List<ArticleGroup> GetSubGroups(ArticleGroup group, IList<ArticleGroup> groups)

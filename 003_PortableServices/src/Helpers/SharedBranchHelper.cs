@@ -44,9 +44,7 @@ namespace PortableServices.Helpers
                 }
             }
 
-            var sorted = SharedBranchGroupHelper.Sort(cities);
-
-            return sorted;
+            return SharedBranchGroupHelper.Sort(cities);
         }
 
         public static List<BranchGroup> GetDistinctServices(IList<Branch> branches)
