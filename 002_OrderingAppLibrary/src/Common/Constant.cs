@@ -11,7 +11,7 @@ namespace OrderingApp.Library.Common
 
         public const string SELECT_IDENTITY = "SELECT @@IDENTITY";
 
-        public const int INITIALS_LENGTHG = 3;
+        public const int INITIALS_LENGTH = 3;
 
         public const char BARCODE_LEADING = '0';
         public const int BARCODE_LENGTH = 14;
