@@ -169,7 +169,7 @@ namespace ValsaVik.Business.Library.Model.Stock
 
         public override void SetDefaults()
         {
-            this.UpdatedOn = this.CreatedOn = new DateTimeOffset?(DateTimeOffset.Now);
+            this.UpdatedOn = this.CreatedOn = DateTimeOffset.Now;
         }
 
         public override List<string> GetNaturalKeys()
@@ -212,7 +212,7 @@ namespace ValsaVik.Business.Library.Model.Stock
                             decimal vat;
                             if (!decimal.TryParse(this.Value, out vat))
                             {
-                                fault.Items.Add(new FaultExceptionDetail("Incorrect decimal value for VAT.", new object[0]));
+                                fault.Items.Add(new FaultExceptionDetail("Incorrect decimal value for VAT."));
                             }
                             break;
                         }
@@ -220,7 +220,7 @@ namespace ValsaVik.Business.Library.Model.Stock
                         {
                             if (string.IsNullOrEmpty(this.Value))
                             {
-                                fault.Items.Add(new FaultExceptionDetail("Size cannot be null or empty.", new object[0]));
+                                fault.Items.Add(new FaultExceptionDetail("Size cannot be null or empty."));
                             }
                             break;
                         }
@@ -228,7 +228,7 @@ namespace ValsaVik.Business.Library.Model.Stock
                         {
                             if (string.IsNullOrEmpty(this.Value))
                             {
-                                fault.Items.Add(new FaultExceptionDetail("Color cannot be null or empty.", new object[0]));
+                                fault.Items.Add(new FaultExceptionDetail("Color cannot be null or empty."));
                             }
                             break;
                         }
@@ -236,7 +236,7 @@ namespace ValsaVik.Business.Library.Model.Stock
                         {
                             if (string.IsNullOrEmpty(this.Value))
                             {
-                                fault.Items.Add(new FaultExceptionDetail("Promotion cannot be null or empty.", new object[0]));
+                                fault.Items.Add(new FaultExceptionDetail("Promotion cannot be null or empty."));
                             }
                             break;
                         }

@@ -94,7 +94,7 @@ namespace ValsaVik.Business.Library.Model.Stock
 
         public override void SetDefaults()
         {
-            this.AppliedOn = this.AppliedOn ?? new DateTimeOffset?(DateTimeOffset.Now);
+            this.AppliedOn = this.AppliedOn ?? DateTimeOffset.Now;
         }
     }
 }
