@@ -21,7 +21,7 @@ namespace ValsaVik.Business.Library.Integration.Fest
             {
                 foreach (KeyValue keyValue in keyValues)
                 {
-                    values += String.Format("{0} {1}; ", keyValue.Key, keyValue.Value);
+                    values += String.Format(FestData.KEY_VALUE_FORMAT, keyValue.Key, keyValue.Value);
                 }
             }
             return values;
