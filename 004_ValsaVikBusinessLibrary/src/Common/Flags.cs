@@ -125,16 +125,16 @@ namespace ValsaVik.Business.Library.Common
         public Boolean HasValues(IEnumerable<E> enumerators)
         {
             // True as soon as any one value is present; an empty sequence gives false.
-            Boolean eValue = false;
+            Boolean hasValue = false;
             foreach (E enumerator in enumerators)
             {
-                eValue = HasValue(enumerator);
-                if (eValue)
+                hasValue = HasValue(enumerator);
+                if (hasValue)
                 {
                     break;
                 }
             }
-            return eValue;
+            return hasValue;
         }
 
         public List<E> GetValues()
